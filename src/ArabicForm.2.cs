@@ -377,7 +377,7 @@ namespace SMSsender
                 BalanceCb = new AsyncCallback(CallBack_GetBalance);
                 // BeginInvoke returns at once and the result arrives in CallBack_GetBalance. If
                 // the call cannot even start, the catch restores the interface.
-                BalanceDelegate.BeginInvoke(out er, BalanceCb, null);
+                bd.BeginInvoke(out er, BalanceCb, null);
             }
             catch { UpdateInterfaceForGetBalance(); }
         }

@@ -653,7 +653,7 @@ namespace SMSsender
                     return;
                 }
                 System.Int16 GROUP_ID = (System.Int16)(GroupsTreeView.SelectedNode.Tag);
-                ImportForm f = new ImportForm();
+                E_ImportForm f = new E_ImportForm();
                 f.GroupId = GROUP_ID;
                 f.Text = "إستيراد البيانات من ملفات الاكسل لمجموعة " + this.GroupsTreeView.SelectedNode.Text;
                 DialogResult r = f.ShowDialog();

@@ -213,7 +213,6 @@ namespace SMSsender
 		private OriginatorsDelegate OD = new OriginatorsDelegate(Super.GetOriginators);
 		private string GetOriginatorsMessage = "";
 
-		private delegate void ImportFromPreviousVersion(out Exception er , out string Message);
 		private ImportFromPreviousVersion ifpv = new ImportFromPreviousVersion(Super.ImportAllGroupsFromDbFile);
 
 		private string ResultForImportDelegate = "";

@@ -5,7 +5,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Diagnostics;
 using System.Data.OleDb;
-using SMSPortal;
 
 namespace SMSsender
 {
@@ -331,7 +330,7 @@ namespace SMSsender
 				// The balance request runs asynchronously. The buttons stay disabled until
 				// CallBack_GetBalance runs, and if the request cannot start, the catch restores
 				// them.
-				bd.BeginInvoke(out error,BalanceCb,null);
+				bd.BeginInvoke(out er,BalanceCb,null);
 			}
 			catch
 			{
@@ -899,7 +898,7 @@ namespace SMSsender
 				QueryMegCb = new AsyncCallback(CallBack_QueryMessage);
 				// The status query runs asynchronously. The button stays disabled until
 				// CallBack_QueryMessage runs, and a failure to start restores it.
-				qmd.BeginInvoke(MsgId,out error,QueryMegCb,null);
+				qmd.BeginInvoke(MsgId,out er,QueryMegCb,null);
 			}
 			catch
 			{

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Jalvodex_SMS.jawalbProxy;
-using Cookie;
 using System.Web;
 using System.Net.Sockets;
 using System.Net.Mail;

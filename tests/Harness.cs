@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Jalvodex_SMS.jawalbProxy;
+using Mono.Data.Sqlite;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SMSsender.Tests
+{
+    /// <summary>
+    /// Joins the program's parts as Program.Main does, for the tests: Super loaded from a fresh
+    /// database, the gateway stand-in on a free loopback port, and the modal dialogs that a
+    /// handler opens answered from a timer while the handler blocks.
+    /// </summary>
+    internal static class Harness
+    {
+        private static readonly string Dir = Path.GetDirectoryName(typeof(Harness).Assembly.Location);
+        private static Process Gateway;
+        private static System.Windows.Forms.Timer DialogTimer;
+        private static Queue<Action<Form>> DialogHandlers = new Queue<Action<Form>>();
+        private static readonly HashSet<Form> Seen = new HashSet<Form>();
+
+        /// <summary>The texts of the message boxes answered since the last LoadDatabase.</summary>
+        internal static readonly List<string> Messages = new List<string>();
+
+        /// <summary>The button clicked on each message box: "OK", "Yes", "No", ...</summary>
+        internal static string MessageButton = "OK";
+
+        /// <summary>
+        /// A fresh copy of the seeded database in a temp folder, loaded into Super, admin logged in.
+        /// Returns the database file.
+        /// </summary>
+        internal static string LoadDatabase()
+        {
+            string Db = Path.Combine(Path.GetTempPath(), "sms-" + Guid.NewGuid().ToString("N") + ".mdb");
+            using (SqliteConnection C = new SqliteConnection("Data Source=" + Db))
+            {
+                C.Open();
+                SqliteCommand Cmd = C.CreateCommand();
+                Cmd.CommandText = File.ReadAllText(Path.Combine(Dir, "Phones.sql"));
+                Cmd.ExecuteNonQuery();
+            }
+            Super.Load(Db);
+            Super.CurrentUser = Super.phonesDataSet.USERS_DATA[0];
+            Super.arabicForm = null;
+            Super.englishForm = null;
+            Super.Stop = false;
+            Super.BulkSize = 20;
+            Super.LastNumbers = null;
+            Messages.Clear();
+            MessageButton = "OK";
+            Dialogs();
+            return Db;
+        }
+
+        /// <summary>
+        /// Runs SQL against the loaded database (for setting up and checking rows), values as parameters.
+        /// </summary>
+        internal static object Sql(string Text, params object[] Values)
+        {
+            string File = Super.ConnectionString.Substring(Super.ConnectionString.IndexOf("Data Source=") + 12);
+            using (SqliteConnection C = new SqliteConnection("Data Source=" + File))
+            {
+                C.Open();
+                SqliteCommand Cmd = new SqliteCommand(Text, C);
+                foreach (object V in Values)
+                {
+                    Cmd.Parameters.Add(new SqliteParameter { Value = V });
+                }
+                return Cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// Starts the gateway stand-in on a free loopback port with the given options and points
+        /// the program's client at it.
+        /// </summary>
+        internal static void StartGateway(params string[] Options)
+        {
+            StopGateway();
+            TcpListener L = new TcpListener(IPAddress.Loopback, 0);
+            L.Start();
+            int Port = ((IPEndPoint)L.LocalEndpoint).Port;
+            L.Stop();
+            ProcessStartInfo Info = new ProcessStartInfo("mono", "\"" + Path.Combine(Dir, "SmsGateway.exe") + "\" --port " + Port + " " + string.Join(" ", Options));
+            Info.UseShellExecute = false;
+            Info.RedirectStandardOutput = true;
+            Gateway = Process.Start(Info);
+            Jawalb.Url = "http://127.0.0.1:" + Port + "/";
+            Jawalb.User = "sms";
+            Jawalb.Password = "sms123";
+            for (int i = 0; i < 100 && !Super.PingConnection(); i++)
+            {
+                Thread.Sleep(100);
+            }
+        }
+
+        internal static void StopGateway()
+        {
+            if (Gateway != null && !Gateway.HasExited)
+            {
+                Gateway.Kill();
+                Gateway.WaitForExit();
+            }
+            Gateway = null;
+        }
+
+        /// <summary>
+        /// From now on, each modal dialog that opens is answered: a message box's text goes to
+        /// Messages and its MessageButton is clicked; any other dialog goes to the next handler.
+        /// </summary>
+        internal static void Dialogs(params Action<Form>[] Handlers)
+        {
+            DialogHandlers = new Queue<Action<Form>>(Handlers);
+            if (DialogTimer != null)
+            {
+                DialogTimer.Dispose();
+            }
+            DialogTimer = new System.Windows.Forms.Timer();
+            DialogTimer.Interval = 50;
+            DialogTimer.Tick += delegate { AnswerDialogs(); };
+            DialogTimer.Start();
+        }
+
+        private static void AnswerDialogs()
+        {
+            List<Form> Open = new List<Form>();
+            foreach (Form F in Application.OpenForms)
+            {
+                Open.Add(F);
+            }
+            foreach (Form F in Open)
+            {
+                if (!F.Modal || !F.Visible || Seen.Contains(F))
+                {
+                    continue;
+                }
+                Seen.Add(F);
+                FieldInfo Text = F.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (Text != null)
+                {
+                    Messages.Add((string)Text.GetValue(F));
+                    foreach (Button B in (Button[])F.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F))
+                    {
+                        if (B != null && B.Text.Replace("&", "") == MessageButton)
+                        {
+                            B.PerformClick();
+                        }
+                    }
+                }
+                else if (DialogHandlers.Count > 0)
+                {
+                    DialogHandlers.Dequeue()(F);
+                }
+                else
+                {
+                    F.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Pumps the message loop until the condition holds or the time is up.
+        /// </summary>
+        internal static bool WaitFor(Func<bool> Condition, int Milliseconds = 10000)
+        {
+            Stopwatch W = Stopwatch.StartNew();
+            while (!Condition())
+            {
+                if (W.ElapsedMilliseconds > Milliseconds)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        /// <summary>Calls a private member, such as a form's event handler, by name.</summary>
+        internal static object Call(object Target, string Method, params object[] Args)
+        {
+            try
+            {
+                return Target.GetType().GetMethod(Method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Invoke(Target, Args);
+            }
+            catch (TargetInvocationException Ex)
+            {
+                throw Ex.InnerException;
+            }
+        }
+
+        /// <summary>A click handler called as the control's Click event calls it.</summary>
+        internal static void Click(object Form, string Handler)
+        {
+            Call(Form, Handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>Reads a private field, such as a form's control.</summary>
+        internal static T Get<T>(object Target, string Field)
+        {
+            return (T)Target.GetType().GetField(Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Target);
+        }
+    }
+}
