@@ -333,7 +333,7 @@ namespace SMSsender
                     Super.DeletePhoneNumber(CurrentPhone, GroupId);
                     
                     // remove
-                    CurrentGroupDataGridView.Rows.Remove(DataRow);
+                    ((DataRowView)DataRow.DataBoundItem).Delete();
                 }
 
                 helperDataSet.PhonesInCurrentGroup.AcceptChanges();
@@ -403,7 +403,7 @@ namespace SMSsender
                 {
                     // This removes rows only from the search results list. Stored numbers are not
                     // touched.
-                    CurrentNumbersDataGridView.Rows.Remove(CurrDataRow);
+                    ((DataRowView)CurrDataRow.DataBoundItem).Delete();
                 }
 
                 UpdateCountersForCurrentNumbers();

@@ -294,7 +294,7 @@ namespace SMSsender
 					string OldPhone=(string)CurrentGroupDataGridView[1,ind].Value;
 					short GrpId=(short)CurrentGroupDataGridView[3,ind].Value;
 					Super.DeletePhoneNumber(OldPhone,GrpId);
-					CurrentGroupDataGridView.Rows.Remove(drv);
+					((System.Data.DataRowView)drv.DataBoundItem).Delete();
 				}
 				helperDataSet.PhonesInCurrentGroup.AcceptChanges();
 				UpdateCountersForCurrentGroup();
@@ -355,7 +355,7 @@ namespace SMSsender
 				// database.
 				foreach(DataGridViewRow drv in CurrentNumbersDataGridView.SelectedRows)
 				{
-					CurrentNumbersDataGridView.Rows.Remove(drv);
+					((System.Data.DataRowView)drv.DataBoundItem).Delete();
 				}				
 				UpdateCountersForCurrentNumbers();
 			}
