@@ -184,12 +184,19 @@ namespace SMSsender.Tests
             return true;
         }
 
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
         /// <summary>Calls a private member, such as a form's event handler, by name.</summary>
         internal static object Call(object Target, string Method, params object[] Args)
         {
             try
             {
-                return Target.GetType().GetMethod(Method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Invoke(Target, Args);
+                Type T = Target.GetType();
+                while (T.GetMethod(Method, Any) == null)
+                {
+                    T = T.BaseType;
+                }
+                return T.GetMethod(Method, Any).Invoke(Target, Args);
             }
             catch (TargetInvocationException Ex)
             {
@@ -206,7 +213,12 @@ namespace SMSsender.Tests
         /// <summary>Reads a private field, such as a form's control.</summary>
         internal static T Get<T>(object Target, string Field)
         {
-            return (T)Target.GetType().GetField(Field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Target);
+            Type Type = Target.GetType();
+            while (Type.GetField(Field, Any) == null)
+            {
+                Type = Type.BaseType;
+            }
+            return (T)Type.GetField(Field, Any).GetValue(Target);
         }
     }
 }
