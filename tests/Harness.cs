@@ -39,6 +39,8 @@ namespace SMSsender.Tests
         /// </summary>
         internal static string LoadDatabase()
         {
+            // Each main form's Load keeps a pool thread pinging the gateway for good.
+            ThreadPool.SetMinThreads(100, 100);
             string Db = Path.Combine(Path.GetTempPath(), "sms-" + Guid.NewGuid().ToString("N") + ".mdb");
             using (SqliteConnection C = new SqliteConnection("Data Source=" + Db))
             {
