@@ -796,6 +796,7 @@ namespace SMSsender
                     return ;
                 }
                 Super.FillSenderTable(helperDataSet.ORIGINATORS);
+                if (helperDataSet.ORIGINATORS.Count > 0) cmbSender.SelectedIndex = 0;
         }
 
         private void cmbBulkSize_SelectedIndexChanged(object sender, EventArgs e)

@@ -598,6 +598,7 @@ namespace SMSsender
                 return;
             }
             Super.FillSenderTable(helperDataSet.ORIGINATORS);
+            if (helperDataSet.ORIGINATORS.Count > 0) cmbSender.SelectedIndex = 0;
         }
 
         private void cmbBulkSize_SelectedIndexChanged(object sender, System.EventArgs e)
