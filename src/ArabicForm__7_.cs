@@ -254,9 +254,9 @@ namespace SMSsender
         private short _UserId;
         private short _Msg_Type;
         /// <summary>
-        /// Starts as true, so confirmation is needed until something sets this to false.
+        /// Starts as false; a list send whose reply never came sets it to true.
         /// </summary>
-        private bool NeedConfirm = true;
+        private bool NeedConfirm = false;
         /// <summary>
         /// Completion delegates for the Begin/End asynchronous pattern. A callback given to a Begin
         /// call may run on a thread other than the UI thread. Controls touched from it must be

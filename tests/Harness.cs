@@ -27,7 +27,10 @@ namespace SMSsender.Tests
         private static Queue<Action<Form>> DialogHandlers = new Queue<Action<Form>>();
         private static readonly HashSet<Form> Seen = new HashSet<Form>();
 
-        /// <summary>The texts of the message boxes answered since the last LoadDatabase.</summary>
+        /// <summary>
+        /// The texts of the message boxes answered since the last LoadDatabase, and the type
+        /// names of the other dialogs that no handler took.
+        /// </summary>
         internal static readonly List<string> Messages = new List<string>();
 
         /// <summary>The button clicked on each message box: "OK", "Yes", "No", ...</summary>
@@ -116,7 +119,8 @@ namespace SMSsender.Tests
 
         /// <summary>
         /// From now on, each modal dialog that opens is answered: a message box's text goes to
-        /// Messages and its MessageButton is clicked; any other dialog goes to the next handler.
+        /// Messages and its MessageButton is clicked; any other dialog goes to the next handler,
+        /// or, when none is left, is cancelled.
         /// </summary>
         internal static void Dialogs(params Action<Form>[] Handlers)
         {
@@ -163,6 +167,7 @@ namespace SMSsender.Tests
                 }
                 else
                 {
+                    Messages.Add(F.GetType().Name);
                     F.DialogResult = DialogResult.Cancel;
                 }
             }
