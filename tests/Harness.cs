@@ -27,6 +27,12 @@ namespace SMSsender.Tests
         private static Queue<Action<Form>> DialogHandlers = new Queue<Action<Form>>();
         private static readonly HashSet<Form> Seen = new HashSet<Form>();
 
+        static Harness()
+        {
+            AppDomain.CurrentDomain.DomainUnload += delegate { StopGateway(); };
+            AppDomain.CurrentDomain.ProcessExit += delegate { StopGateway(); };
+        }
+
         /// <summary>
         /// The texts of the message boxes answered since the last LoadDatabase, and the type
         /// names of the other dialogs that no handler took.
