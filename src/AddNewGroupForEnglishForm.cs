@@ -132,7 +132,7 @@ namespace SMSsender
             this.Name = "AddNewGroupForEnglishForm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Group";
             this.ResumeLayout(false);
             this.PerformLayout();

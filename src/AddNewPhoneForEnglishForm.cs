@@ -132,7 +132,7 @@ namespace SMSsender
             this.Name = "AddNewPhoneForEnglishForm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Phone Number";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -226,7 +226,7 @@ namespace SMSsender
             this.Name = "UsersManagementForEnglishForm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Users Management";
             this.FormClosed += new FormClosedEventHandler(this.UsersManagementForEnglishForm_FormClosed);
             ((ISupportInitialize)(this.dataGridView1)).EndInit();
