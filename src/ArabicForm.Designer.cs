@@ -150,6 +150,9 @@ namespace SMSsender
             this.btnLoadTemplate = new System.Windows.Forms.Button();
             this.btnTemplateHelp = new System.Windows.Forms.Button();
             this.txtOldPassword = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
             this.txtNewPassword = new System.Windows.Forms.TextBox();
             this.txtConfirmPassword = new System.Windows.Forms.TextBox();
             this.btnUpdatePassword = new System.Windows.Forms.Button();
@@ -488,6 +491,9 @@ namespace SMSsender
             this.tabPage5.Controls.Add(this.radioButton2);
             this.tabPage5.Controls.Add(this.radioButton1);
             this.tabPage5.Controls.Add(this.btnUpdatePassword);
+            this.tabPage5.Controls.Add(this.label3);
+            this.tabPage5.Controls.Add(this.label22);
+            this.tabPage5.Controls.Add(this.label23);
             this.tabPage5.Controls.Add(this.txtConfirmPassword);
             this.tabPage5.Controls.Add(this.txtNewPassword);
             this.tabPage5.Controls.Add(this.txtOldPassword);
@@ -1679,6 +1685,24 @@ namespace SMSsender
             this.btnTemplateHelp.Text = "مساعدة";
             this.btnTemplateHelp.UseVisualStyleBackColor = true;
             this.btnTemplateHelp.Click += new System.EventHandler(this.btnTemplateHelp_Click);
+            // 
+            // label3
+            this.label3.Location = new System.Drawing.Point(560, 33);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(115, 15);
+            this.label3.Text = "كلمة المرور الحالية";
+            // 
+            // label22
+            this.label22.Location = new System.Drawing.Point(560, 63);
+            this.label22.Name = "label22";
+            this.label22.Size = new System.Drawing.Size(115, 15);
+            this.label22.Text = "كلمة المرور الجديدة";
+            // 
+            // label23
+            this.label23.Location = new System.Drawing.Point(560, 93);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(115, 15);
+            this.label23.Text = "تأكيد كلمة المرور";
             // 
             // txtOldPassword
             // 
