@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
 using System.Net;
 using Jalvodex_SMS.jawalbProxy;
 
@@ -260,36 +259,22 @@ namespace SMSsender
             {
                 Ids[i] = "0";
             }
-            using (OleDbConnection Conn = new OleDbConnection(ConnectionString))
+            foreach (string Line in R.Split('\n'))
             {
-                Conn.Open();
-                foreach (string Line in R.Split('\n'))
+                string[] P = Line.Trim().Split(' ');
+                if (P.Length != 2) continue;
+                if (P[0] == "BALANCE")
                 {
-                    string[] P = Line.Trim().Split(' ');
-                    if (P.Length != 2) continue;
-                    if (P[0] == "BALANCE")
-                    {
-                        Balance = P[1];
-                        continue;
-                    }
-                    int i = Array.IndexOf(LastNumbers, P[0]);
-                    if (i < 0) continue;
-                    Ids[i] = P[1];
-                    if (!P[1].StartsWith("1")) continue;
-                    int Parts = MessageParts(LastBodies[i], LastUnicode);
-                    OleDbCommand Cmd = new OleDbCommand("INSERT INTO SENT_MESSAGES (Msg_Id, User_Code, Msg_Type, Msg_Unicode, Msg_Date, Msg_Body, Msg_From, Msg_To, Msg_Parts, Msg_Cost) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", Conn);
-                    Cmd.Parameters.AddWithValue("?", P[1]);
-                    Cmd.Parameters.AddWithValue("?", CurrentUser.U_Code);
-                    Cmd.Parameters.AddWithValue("?", LastType);
-                    Cmd.Parameters.AddWithValue("?", LastUnicode);
-                    Cmd.Parameters.AddWithValue("?", DateTime.Now);
-                    Cmd.Parameters.AddWithValue("?", LastBodies[i]);
-                    Cmd.Parameters.AddWithValue("?", LastFrom);
-                    Cmd.Parameters.AddWithValue("?", P[0]);
-                    Cmd.Parameters.AddWithValue("?", Parts);
-                    Cmd.Parameters.AddWithValue("?", Parts);
-                    Cmd.ExecuteNonQuery();
+                    Balance = P[1];
+                    continue;
                 }
+                int i = Array.IndexOf(LastNumbers, P[0]);
+                if (i < 0) continue;
+                Ids[i] = P[1];
+                if (!P[1].StartsWith("1")) continue;
+                int Parts = MessageParts(LastBodies[i], LastUnicode);
+                Execute(false, "INSERT INTO SENT_MESSAGES (Msg_Id, User_Code, Msg_Type, Msg_Unicode, Msg_Date, Msg_Body, Msg_From, Msg_To, Msg_Parts, Msg_Cost) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                    P[1], CurrentUser.U_Code, LastType, LastUnicode, DateTime.Now, LastBodies[i], LastFrom, P[0], Parts, Parts);
             }
             return Ids;
         }

@@ -29,6 +29,8 @@ namespace SMSsender.Tests
 
         static Harness()
         {
+            // Each main form's Load keeps a pool thread pinging the gateway for good.
+            ThreadPool.SetMinThreads(100, 100);
             AppDomain.CurrentDomain.DomainUnload += delegate { StopGateway(); };
             AppDomain.CurrentDomain.ProcessExit += delegate { StopGateway(); };
         }
@@ -48,8 +50,6 @@ namespace SMSsender.Tests
         /// </summary>
         internal static string LoadDatabase()
         {
-            // Each main form's Load keeps a pool thread pinging the gateway for good.
-            ThreadPool.SetMinThreads(100, 100);
             string Db = Path.Combine(Path.GetTempPath(), "sms-" + Guid.NewGuid().ToString("N") + ".mdb");
             using (SqliteConnection C = new SqliteConnection("Data Source=" + Db))
             {
