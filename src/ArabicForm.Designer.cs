@@ -513,7 +513,9 @@ namespace SMSsender
             this.PingImageforTab1.Name = "PingImageforTab1";
             this.PingImageforTab1.Size = new System.Drawing.Size(16, 16);
             this.PingImageforTab1.TabStop = false;
-            this.PingImageforTab1.Visible = false;
+            // Not hidden here: Mono leaves unpainted a window that is first shown while the form
+            // is still opening, which the first ping, started by Load, does to this page's
+            // indicator. Made with the page instead, it is hidden by the first ping that fails.
             // 
             // PingImageforTab2
             // 
@@ -1832,7 +1834,7 @@ namespace SMSsender
             this.webBrowser2.Location = new System.Drawing.Point(10, 30);
             this.webBrowser2.MinimumSize = new System.Drawing.Size(20, 20);
             this.webBrowser2.Name = "webBrowser2";
-            this.webBrowser2.Size = new System.Drawing.Size(620, 540);
+            this.webBrowser2.Size = new System.Drawing.Size(540, 540);
             this.webBrowser2.TabIndex = 11;
             // 
             // ArabicForm

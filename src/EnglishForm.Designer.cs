@@ -536,7 +536,9 @@ namespace SMSsender
             this.PingImageforTab1.Name = "PingImageforTab1";
             this.PingImageforTab1.Size = new Size(16, 16);
             this.PingImageforTab1.TabIndex = 4;
-            this.PingImageforTab1.Visible = false;
+            // Not hidden here: Mono leaves unpainted a window that is first shown while the form
+            // is still opening, which the first ping, started by Load, does to this page's
+            // indicator. Made with the page instead, it is hidden by the first ping that fails.
             // 
             // cmbMessageType
             // 

@@ -5,7 +5,8 @@ namespace SMSsender
 {
     /// <summary>
     /// Typed data set that the forms keep in memory only: the send list, the numbers of the
-    /// selected group, the sender names, the report rows and the numbers of the last batch.
+    /// selected group, the sender names, the report rows, and LastSentMessages, the table that
+    /// the confirmation dialogs bind to.
     /// </summary>
     public class HelperDataSet : DataSet
     {
@@ -36,7 +37,6 @@ namespace SMSsender
             }
 
             public int Count { get { return Rows.Count; } }
-            public CurrentNumbersRow this[int index] { get { return (CurrentNumbersRow)Rows[index]; } }
             public CurrentNumbersRow FindByPhone(string Phone) { return (CurrentNumbersRow)Rows.Find(Phone); }
             public CurrentNumbersRow NewCurrentNumbersRow() { return (CurrentNumbersRow)NewRow(); }
             public void AddCurrentNumbersRow(CurrentNumbersRow row) { Rows.Add(row); }
@@ -90,7 +90,6 @@ namespace SMSsender
             }
 
             public int Count { get { return Rows.Count; } }
-            public ORIGINATORSRow this[int index] { get { return (ORIGINATORSRow)Rows[index]; } }
             public ORIGINATORSRow AddORIGINATORSRow(string Originator) { return (ORIGINATORSRow)Rows.Add(Originator); }
             protected override Type GetRowType() { return typeof(ORIGINATORSRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ORIGINATORSRow(builder); }
@@ -99,7 +98,6 @@ namespace SMSsender
         public class ORIGINATORSRow : DataRow
         {
             internal ORIGINATORSRow(DataRowBuilder builder) : base(builder) { }
-            public string Originator { get { return (string)this["Originator"]; } set { this["Originator"] = value; } }
         }
 
         public class SENT_MESSAGESDataTable : TypedTableBase<SENT_MESSAGESRow>
@@ -122,7 +120,6 @@ namespace SMSsender
             }
 
             public int Count { get { return Rows.Count; } }
-            public SENT_MESSAGESRow this[int index] { get { return (SENT_MESSAGESRow)Rows[index]; } }
             public SENT_MESSAGESRow FindByMsg_Serial(int Msg_Serial) { return (SENT_MESSAGESRow)Rows.Find(Msg_Serial); }
             protected override Type GetRowType() { return typeof(SENT_MESSAGESRow); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new SENT_MESSAGESRow(builder); }

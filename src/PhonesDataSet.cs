@@ -65,8 +65,6 @@ namespace SMSsender
                 Columns.Add("Group_Name", typeof(string));
             }
 
-            public int Count { get { return Rows.Count; } }
-            public GROUPS_DATARow this[int index] { get { return (GROUPS_DATARow)Rows[index]; } }
             public GROUPS_DATARow FindByGroup_Id(short Group_Id) { return (GROUPS_DATARow)Rows.Find(Group_Id); }
             public GROUPS_DATARow NewGROUPS_DATARow() { return (GROUPS_DATARow)NewRow(); }
             public void AddGROUPS_DATARow(GROUPS_DATARow row) { Rows.Add(row); }
@@ -92,7 +90,6 @@ namespace SMSsender
             }
 
             public int Count { get { return Rows.Count; } }
-            public PHONES_DATARow this[int index] { get { return (PHONES_DATARow)Rows[index]; } }
             public PHONES_DATARow NewPHONES_DATARow() { return (PHONES_DATARow)NewRow(); }
             public void AddPHONES_DATARow(PHONES_DATARow row) { Rows.Add(row); }
             protected override Type GetRowType() { return typeof(PHONES_DATARow); }
@@ -122,8 +119,6 @@ namespace SMSsender
                 Columns.Add("Template_Body", typeof(string));
             }
 
-            public int Count { get { return Rows.Count; } }
-            public TEMPLATES_DATARow this[int index] { get { return (TEMPLATES_DATARow)Rows[index]; } }
             public TEMPLATES_DATARow FindByTemplate_Code(short Template_Code) { return (TEMPLATES_DATARow)Rows.Find(Template_Code); }
             public TEMPLATES_DATARow NewTEMPLATES_DATARow() { return (TEMPLATES_DATARow)NewRow(); }
             public void AddTEMPLATES_DATARow(TEMPLATES_DATARow row) { Rows.Add(row); }

@@ -215,7 +215,12 @@ namespace SMSsender
 
         internal static void FillLast10Messages(HelperDataSet.SENT_MESSAGESDataTable Table)
         {
-            FillSentMessages(Table, SentMessagesSql + " ORDER BY M.Msg_Serial DESC LIMIT 10");
+            // Jet's SQL has no LIMIT: the newest first, and only the first ten kept.
+            FillSentMessages(Table, SentMessagesSql + " ORDER BY M.Msg_Serial DESC");
+            while (Table.Rows.Count > 10)
+            {
+                Table.Rows.RemoveAt(10);
+            }
         }
 
         /// <summary>

@@ -12,10 +12,6 @@ namespace System.Data.OleDb
         private OleDbConnection connection;
         private readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
 
-        public OleDbCommand()
-        {
-        }
-
         public OleDbCommand(string commandText, OleDbConnection connection)
         {
             CommandText = commandText;
@@ -30,12 +26,6 @@ namespace System.Data.OleDb
         public new OleDbParameterCollection Parameters { get { return parameters; } }
         protected override DbParameterCollection DbParameterCollection { get { return parameters; } }
         protected override DbTransaction DbTransaction { get; set; }
-
-        public new OleDbConnection Connection
-        {
-            get { return connection; }
-            set { connection = value; }
-        }
 
         protected override DbConnection DbConnection
         {

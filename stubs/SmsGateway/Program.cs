@@ -1,6 +1,7 @@
 // Stand-in for the SMS gateway server (the web service the program's client in
 // Jalvodex_SMS.jawalbProxy talks to). One account, its balance, its sender names and the messages
-// it accepted live in memory; the protocol is the one in SPEC.md, "The SMS gateway".
+// it accepted live in memory. The README names it among the stand-ins; the protocol is what
+// src/JawalbProxy.cs and src/Super.Gateway.cs send and read.
 // mono SmsGateway.exe [--port 8123] [--user sms] [--password sms123] [--balance 1000]
 //      [--senders Name1,Name2] [--update-seconds 150] [--lose-reply N]
 using System;
