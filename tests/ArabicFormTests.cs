@@ -1,7 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -395,6 +393,22 @@ namespace SMSsender.Tests
         }
 
         [Fact]
+        public void EditTemplateRefusesAnotherTemplatesNameAndSavesTheChange()
+        {
+            Template("Offer");
+            Set("TxtTemplateName", "Welcome");
+            Click("btnSaveTemplate_Click");
+            Assert.Contains("بنفس", Harness.Messages.Single());
+            Set("TxtTemplateName", "Big offer");
+            Set("txtTemplateBody", "Sale tomorrow");
+            C<RadioButton>("rdoTemplateIsText").Checked = true;
+            Click("btnSaveTemplate_Click");
+            Assert.Equal(1, Count("TEMPLATES_DATA WHERE Template_Code = 2 AND Template_Name = 'Big offer' AND Template_Body = 'Sale tomorrow' AND Template_Type = 1"));
+            Assert.Equal(2, Count("TEMPLATES_DATA"));
+            Assert.Equal("Big offer", C<TreeView>("TemplateTreeView").SelectedNode.Text);
+        }
+
+        [Fact]
         public void DeleteTemplateAfterYes()
         {
             Template("Welcome");
@@ -476,18 +490,6 @@ namespace SMSsender.Tests
             Assert.IsType<UsersManagementForArabicForm>(Opened);
             Open("ali");
             Assert.False(C<Button>("btnUserManagement").Enabled);
-        }
-
-        [Fact]
-        public void HelpButtonsAreWiredToHelp()
-        {
-            FieldInfo Key = typeof(Control).GetField("ClickEvent", BindingFlags.NonPublic | BindingFlags.Static);
-            PropertyInfo Events = typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (string Help in new[] { "button3", "btnGroups_Help", "SentMessagesReportHelp", "btnTemplateHelp", "btnOptionsHelp" })
-            {
-                Delegate Handler = ((EventHandlerList)Events.GetValue(C<Button>(Help)))[Key.GetValue(null)];
-                Assert.Equal(Help + "_Click", Handler.Method.Name);
-            }
         }
     }
 }

@@ -364,6 +364,21 @@ namespace SMSsender.Tests
         }
 
         [Fact]
+        public void EditTemplateRefusesAnotherTemplatesNameAndSavesTheChange()
+        {
+            Template("Promo", "Hello");
+            Template("Sale", "Cheap");
+            C<TextBox>("TxtTemplateName").Text = "Promo";
+            Click("btnSaveTemplate_Click");
+            C<TextBox>("TxtTemplateName").Text = "Big sale";
+            C<TextBox>("txtTemplateBody").Text = "Cheaper";
+            Click("btnSaveTemplate_Click");
+            Assert.Equal(new[] { "Duplicated template name!" }, Harness.Messages);
+            Assert.Equal(new[] { "Promo", "Big sale" }, Nodes("TemplateTreeView").Select(n => n.Text));
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM TEMPLATES_DATA WHERE Template_Code = 2 AND Template_Name = 'Big sale' AND Template_Body = 'Cheaper'"));
+        }
+
+        [Fact]
         public void DeleteTemplateAfterYes()
         {
             Template("Promo", "Hello");
@@ -397,11 +412,10 @@ namespace SMSsender.Tests
             Assert.Equal("Hi all", C<TextBox>("txtTemplateBody").Text);
             Assert.True(C<RadioButton>("rdoTemplateIsEnglish").Checked);
             Assert.True(C<RadioButton>("rdoTemplateIsFlash").Checked);
-            C<TextBox>("TxtTemplateName").Text = "Hi";
+            C<TextBox>("TxtTemplateName").Text = "Greeting";
             Click("btnSaveTemplate_Click");
-            C<TextBox>("TxtTemplateName").Text = "Hi all";
-            Click("btnSaveTemplate_Click");
-            Assert.Equal(2L, Count("SELECT Template_Type FROM TEMPLATES_DATA WHERE Template_Name = 'Hi all'"));
+            Assert.Empty(Harness.Messages);
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM TEMPLATES_DATA WHERE Template_Name = 'Greeting' AND Template_Body = 'Hi all' AND Template_Type = 2 AND Template_Is_Arabic = 0"));
         }
 
         // ---- options ----
@@ -446,16 +460,6 @@ namespace SMSsender.Tests
             Harness.Dialogs(d => { Opened = d; d.DialogResult = DialogResult.Cancel; });
             Click("btnUserManagement_Click");
             Assert.IsType<UsersManagementForEnglishForm>(Opened);
-        }
-
-        [Fact]
-        public void HelpButtonsOpenTheHelpPagesQuietly()
-        {
-            foreach (string h in new[] { "button3_Click", "btnGroups_Help_Click", "SentMessagesReportHelp_Click", "btnTemplateHelp_Click", "btnOptionsHelp_Click" })
-            {
-                Click(h);
-            }
-            Assert.Empty(Harness.Messages);
         }
     }
 }

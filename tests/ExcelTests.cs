@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
@@ -14,12 +13,14 @@ namespace SMSsender.Tests
 {
     /// <summary>
     /// Import from a workbook into a group, the two Excel exports and the printed report, each
-    /// through the forms' own handlers.
+    /// through the windows' own handlers.
     /// </summary>
     public class ExcelTests
     {
-        [Fact]
-        public void ImportLoadsTheSheetWithTheRightHeadersIntoTheGroup()
+        [Theory]
+        [InlineData(typeof(EnglishForm), "2 Record(s) imported")]
+        [InlineData(typeof(ArabicForm), "تم إستيراد 2 سجل")]
+        public void ImportLoadsTheSheetWithTheRightHeadersIntoTheGroup(Type Window, string Imported)
         {
             Harness.LoadDatabase();
             string Book = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".xls");
@@ -35,13 +36,15 @@ namespace SMSsender.Tests
             AddRow(Clients, 4, " Mona ", 55123456d);
             using (FileStream S = File.Create(Book)) Wb.Write(S);
 
-            EnglishForm F = (EnglishForm)OpenWithGroup(new EnglishForm());
+            Form F = OpenWithGroup((Form)Activator.CreateInstance(Window, true));
             List<string> Sheets = new List<string>();
             int LoadedFromOther = -1;
-            // The import dialog is worked from its own message loop: open the file, select the
-            // sheet with other headers, then the right one, and import.
+            // The import dialog is worked from its own message loop: import with nothing loaded
+            // (refused), open the file, select the sheet with other headers, then the right one,
+            // and import.
             Action<Form> Steps = delegate (Form D)
             {
+                Harness.Click(D, "btnImport_Click");
                 Harness.Click(D, "btnOpen_Click");
                 ListView List = Harness.Get<ListView>(D, "lstSheets");
                 foreach (ListViewItem I in List.Items) Sheets.Add(I.Text);
@@ -56,12 +59,12 @@ namespace SMSsender.Tests
                     try { Steps(D); }
                     finally { if (D.DialogResult == DialogResult.None) D.Close(); }
                 }),
-                D => FileDialog(D, Book));
+                D => Harness.FileDialog(D, Book));
             Harness.Click(F, "btnImport_Click");
 
             Assert.Equal(new[] { "[Clients$]", "[Other$]" }, Sheets);
             Assert.Equal(0, LoadedFromOther);
-            Assert.Equal(new[] { "2 Record(s) imported" }, Harness.Messages);
+            Assert.Equal(new[] { "No valid numbers found please select excel sheet first", Imported }, Harness.Messages);
             Assert.Equal("Ali", Harness.Sql("SELECT Name FROM PHONES_DATA WHERE Group_Id = 1 AND Phone = '96599000001'"));
             Assert.Equal("Mona", Harness.Sql("SELECT Name FROM PHONES_DATA WHERE Group_Id = 1 AND Phone = '96555123456'"));
             Assert.Equal(2L, Convert.ToInt64(Harness.Sql("SELECT COUNT(*) FROM PHONES_DATA")));
@@ -69,62 +72,72 @@ namespace SMSsender.Tests
             F.Dispose();
         }
 
-        [Fact]
-        public void ExportWritesTheReportAndTheGroupAsSpreadsheets()
+        [Theory]
+        [InlineData(typeof(ArabicForm), "إلى", "الاسم|رقم الجوال|تحديد")]
+        [InlineData(typeof(EnglishForm), "To", "Name|Phone|ok")]
+        public void ExportWritesTheReportAndTheGroupAsSpreadsheets(Type Window, string To, string GroupHeaders)
         {
             Harness.LoadDatabase();
             Harness.Sql("INSERT INTO PHONES_DATA (Group_Id, Phone, Name) VALUES (1, '96599000001', 'Ali')");
             Harness.Sql("INSERT INTO PHONES_DATA (Group_Id, Phone, Name) VALUES (1, '96566000002', 'Mona')");
             AddSentMessages(3);
-            ArabicForm F = (ArabicForm)OpenWithGroup(new ArabicForm());
+            Form F = OpenWithGroup((Form)Activator.CreateInstance(Window, true));
             Harness.Click(F, "btnLast10Message_Click");
 
             // The report's 12 columns under their headers, the newest message first.
             List<string[]> Report = Export(F, "btnExportAsExcel_Click");
             Assert.Equal(4, Report.Count);
             Assert.Equal(12, Report[0].Length);
-            Assert.Equal("إلى", Report[0][8]);
+            Assert.Equal(To, Report[0][8]);
             Assert.Equal(new[] { "96599000003", "1" }, new[] { Report[1][8], Report[1][9] });
             Assert.Equal(new[] { "96599000001", "1" }, new[] { Report[3][8], Report[3][9] });
 
             // The group's visible columns: name, phone, selected.
             List<string[]> Group = Export(F, "btnGroupExportAsExcel_Click");
-            Assert.Equal(new[] { "الاسم", "رقم الجوال", "تحديد" }, Group[0]);
+            Assert.Equal(GroupHeaders.Split('|'), Group[0]);
             Assert.Equal(new[] { "Mona", "96566000002", "True" }, Group[1]);
             Assert.Equal(new[] { "Ali", "96599000001", "True" }, Group[2]);
             F.Dispose();
         }
 
+        /// <summary>
+        /// What the window hands the printer: the report shown, under its title and the subtitle
+        /// of that report type; nothing before a report is shown.
+        /// </summary>
         [Fact]
-        public void PrintLaysTheReportOutWithTitleRowsAndPageNumber()
+        public void PrintHandsThePrinterTheReportShown()
         {
             Harness.LoadDatabase();
             AddSentMessages(12);
             EnglishForm F = new EnglishForm();
             F.Show();
-            Harness.Click(F, "btnLast10Message_Click");
-            PreviewPageInfo[] Pages = null;
-            Harness.Dialogs(D =>
+            List<DGVPrinter> Printers = new List<DGVPrinter>();
+            List<DataGridViewRowCollection> Rows = new List<DataGridViewRowCollection>();
+            Action<Form> Preview = D =>
             {
-                PrintDocument Doc = ((PrintPreviewDialog)D).Document;
-                PreviewPrintController C = new PreviewPrintController();
-                Doc.PrintController = C;
-                Doc.Print();
-                Pages = C.GetPreviewPageInfo();
+                Delegate PrintPage = (Delegate)typeof(PrintDocument).GetField("PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(((PrintPreviewDialog)D).Document);
+                Printers.Add((DGVPrinter)PrintPage.Target);
+                Rows.Add(Harness.Get<DataGridView>(PrintPage.Target, "grid").Rows);
                 D.Close();
-            });
+            };
+            Harness.Dialogs(Preview, Preview);
             Harness.Click(F, "btnPrint_Click");
+            Assert.Empty(Printers);
 
+            Harness.Click(F, "btnLast10Message_Click");
+            Harness.Click(F, "btnPrint_Click");
+            Assert.Equal("SMS Business Messaging Report", Printers[0].Title);
+            Assert.StartsWith("Report For The Last 10 Messages Sent", Printers[0].SubTitle);
+            Assert.Equal(10, Rows[0].Count);
+            Assert.Equal("965990000012", Rows[0][0].Cells[8].Value);
+
+            Harness.Get<DateTimePicker>(F, "dtpFromDate").Value = DateTime.Today.AddDays(-1);
+            Harness.Click(F, "btnGetSentMessages_Click");
+            Assert.True(Harness.WaitFor(() => Harness.Get<Button>(F, "btnGetSentMessages").Enabled));
+            Harness.Click(F, "btnPrint_Click");
+            Assert.StartsWith("Sent Messages From " + DateTime.Today.AddDays(-1).ToShortDateString(), Printers[1].SubTitle);
+            Assert.Equal(12, Rows[1].Count);
             Assert.Empty(Harness.Messages);
-            Assert.Single(Pages);
-            Bitmap Page = new Bitmap(Pages[0].Image);
-            // Inside the margins of 100 (hundredths of an inch): the title on the first line, the
-            // footer and under it the page number on the last two, and between them the grid: a
-            // line above the header, one under it and one under each of the 10 rows.
-            Assert.True(Ink(Page, 100, 130) > 0);
-            Assert.True(Ink(Page, Page.Height - 124, Page.Height - 112) > 0);
-            Assert.True(Ink(Page, Page.Height - 110, Page.Height - 100) > 0);
-            Assert.Equal(12, GridLines(Page));
             F.Dispose();
         }
 
@@ -169,7 +182,7 @@ namespace SMSsender.Tests
         {
             string File = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".xls");
             Harness.Messages.Clear();
-            Harness.Dialogs(D => FileDialog(D, File));
+            Harness.Dialogs(D => Harness.FileDialog(D, File));
             Harness.Click(F, Handler);
             Assert.True(Harness.WaitFor(() => Harness.Messages.Count > 0));
             Assert.EndsWith(File, Harness.Messages[0]);
@@ -186,42 +199,6 @@ namespace SMSsender.Tests
                 Rows.Add(Cells.ToArray());
             }
             return Rows;
-        }
-
-        /// <summary>
-        /// Types the file name into an open or save dialog (Mono's own form) and clicks its button.
-        /// </summary>
-        private static void FileDialog(Form D, string File)
-        {
-            object Dialog = D.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(D);
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog)).Text = File;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog)).PerformClick();
-        }
-
-        private static int Ink(Bitmap Page, int Top, int Bottom)
-        {
-            int Dark = 0;
-            for (int y = Top; y < Bottom; y++)
-                for (int x = 0; x < Page.Width; x++)
-                    if (Page.GetPixel(x, y).R < 128) Dark++;
-            return Dark;
-        }
-
-        // Pixel rows that are dark across most of the page's width, runs counted once.
-        private static int GridLines(Bitmap Page)
-        {
-            int Lines = 0;
-            bool Before = false;
-            for (int y = 0; y < Page.Height; y++)
-            {
-                int Dark = 0;
-                for (int x = 0; x < Page.Width; x += 4)
-                    if (Page.GetPixel(x, y).R < 128) Dark++;
-                bool Line = Dark * 4 > Page.Width * 6 / 10;
-                if (Line && !Before) Lines++;
-                Before = Line;
-            }
-            return Lines;
         }
     }
 }

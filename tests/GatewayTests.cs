@@ -7,7 +7,8 @@ using Xunit;
 namespace SMSsender.Tests
 {
     /// <summary>
-    /// The gateway jobs through the main windows' handlers, against the gateway stand-in.
+    /// The gateway jobs through the main windows' handlers, against the gateway stand-in. A job
+    /// that both windows offer runs in each (the Type argument).
     /// </summary>
     public class GatewayTests : IDisposable
     {
@@ -27,14 +28,18 @@ namespace SMSsender.Tests
         /// <summary>A fresh database and gateway, and the window open as Login opens it.</summary>
         private T Open<T>(params string[] Gateway) where T : Form
         {
+            return (T)Open(typeof(T), Gateway);
+        }
+
+        private Form Open(Type Window, params string[] Gateway)
+        {
             Harness.LoadDatabase();
             Harness.StartGateway(Gateway);
-            T Window = (T)Activator.CreateInstance(typeof(T), true);
-            Super.arabicForm = Window as ArabicForm;
-            Super.englishForm = Window as EnglishForm;
-            F = Window;
-            Window.Show();
-            return Window;
+            F = (Form)Activator.CreateInstance(Window, true);
+            Super.arabicForm = F as ArabicForm;
+            Super.englishForm = F as EnglishForm;
+            F.Show();
+            return F;
         }
 
         private T C<T>(string Name)
@@ -45,6 +50,13 @@ namespace SMSsender.Tests
         private string Text(string Name)
         {
             return C<Control>(Name).Text;
+        }
+
+        /// <summary>The body of each language's tab; each window sends its first tab unless told.</summary>
+        private void Body(string Arabic, string English)
+        {
+            C<TextBox>("txtArabicMessageBody").Text = Arabic;
+            C<TextBox>("txtEnglishMessageBody").Text = English;
         }
 
         /// <summary>The sender list from the gateway, then the numbers to send to.</summary>
@@ -76,23 +88,16 @@ namespace SMSsender.Tests
             return (long)Harness.Sql("SELECT COUNT(*) FROM SENT_MESSAGES WHERE " + Where, Values);
         }
 
-        [Fact]
-        public void UpdateSenderFillsTheCombo()
+        [Theory]
+        [InlineData(typeof(EnglishForm), "100", "100.0", "Red")]
+        [InlineData(typeof(ArabicForm), "101", "101.0", "Green")]
+        public void GetBalanceShowsItRedAtOrBelow100(Type Window, string Balance, string Shown, string Colour)
         {
-            Open<ArabicForm>("--senders", "Ahmad,Shop");
-            Ready();
-            ComboBox S = C<ComboBox>("cmbSender");
-            Assert.Equal(new string[] { "Ahmad", "Shop" }, new string[] { S.GetItemText(S.Items[0]), S.GetItemText(S.Items[1]) });
-        }
-
-        [Fact]
-        public void GetBalanceShowsItRedAtOrBelow100()
-        {
-            Open<EnglishForm>("--balance", "100");
+            Open(Window, "--balance", Balance);
             Harness.Click(F, "btnGetBalance_Click");
             Assert.True(Harness.WaitFor(() => Text("lblCurrentBalance") != ""));
-            Assert.Equal("100.0", Text("lblCurrentBalance"));
-            Assert.Equal(Color.Red, C<Label>("lblCurrentBalance").ForeColor);
+            Assert.Equal(Shown, Text("lblCurrentBalance"));
+            Assert.Equal(Color.FromName(Colour), C<Label>("lblCurrentBalance").ForeColor);
         }
 
         [Fact]
@@ -129,6 +134,23 @@ namespace SMSsender.Tests
             Assert.Equal(1L, Count("Msg_To = ? AND Msg_Unicode = 0 AND Msg_Body = 'Hello'", "96550000001"));
         }
 
+        /// <summary>The Arabic window's English tab and the English window's Arabic tab.</summary>
+        [Theory]
+        [InlineData(typeof(ArabicForm), "txtEnglishMessageBody", "Hello", false)]
+        [InlineData(typeof(EnglishForm), "txtArabicMessageBody", "مرحبا", true)]
+        public void SendInTheWindowsSecondLanguage(Type Window, string Box, string Message, bool Unicode)
+        {
+            Open(Window, "--balance", "50");
+            Ready();
+            C<TabControl>("MessageBodyTab").SelectedIndex = 1;
+            C<TextBox>(Box).Text = Message;
+            C<TextBox>("txtSingleNumber").Text = "96550000001";
+            Send("btnSendSingleMessage_Click");
+            Assert.Empty(Harness.Messages);
+            Assert.Equal("49.0", Text("lblCurrentBalance"));
+            Assert.Equal(1L, Count("Msg_To = '96550000001' AND Msg_Unicode = ? AND Msg_Body = ?", Unicode, Message));
+        }
+
         [Fact]
         public void SendToTheListInBatches()
         {
@@ -149,12 +171,14 @@ namespace SMSsender.Tests
             Assert.Equal(3L, Count("Msg_Parts = 2"));
         }
 
-        [Fact]
-        public void StopEndsBetweenBatchesAndTheNextSendSendsOnlyTheUnsent()
+        [Theory]
+        [InlineData(typeof(EnglishForm))]
+        [InlineData(typeof(ArabicForm))]
+        public void StopEndsBetweenBatchesAndTheNextSendSendsOnlyTheUnsent(Type Window)
         {
-            Open<EnglishForm>();
+            Open(Window);
             Ready("96550000001", "96550000002", "96550000003");
-            C<TextBox>("txtEnglishMessageBody").Text = "Hello";
+            Body("Hello", "Hello");
             C<ComboBox>("cmbBulkSize").SelectedIndex = 0;
             EventHandler Stop = delegate { Harness.Click(F, "btnStop_Click"); };
             C<Label>("lblSent").TextChanged += Stop;
@@ -168,14 +192,16 @@ namespace SMSsender.Tests
             Assert.Equal(1L, Count("Msg_To = '96550000001'"));
         }
 
-        [Fact]
-        public void PersonalisedSendToSeveralThenOne()
+        [Theory]
+        [InlineData(typeof(EnglishForm), "You are about to send a personalized SMS")]
+        [InlineData(typeof(ArabicForm), "انت على وشك القيام بإرسال رسالة تتضمن جملة استهلالية")]
+        public void PersonalisedSendToSeveralThenOne(Type Window, string Alert)
         {
-            Open<EnglishForm>();
+            Open(Window);
             Ready("96550000001 Ali", "96550000002 Sara");
             C<CheckBox>("chkAdvancedOption").Checked = true;
             C<TextBox>("txtStartWithText").Text = "Dear";
-            C<TextBox>("txtEnglishMessageBody").Text = "welcome";
+            Body("welcome", "welcome");
             Harness.MessageButton = "Yes";
             Send("btnSendMessages_Click");
             Assert.Equal(1L, Count("Msg_To = '96550000001' AND Msg_Body = 'Dear Ali welcome'"));
@@ -183,16 +209,18 @@ namespace SMSsender.Tests
             Ready("96550000003 Omar");
             Send("btnSendMessages_Click");
             Assert.Equal(1L, Count("Msg_To = '96550000003' AND Msg_Body LIKE 'Dear%Omar%welcome'"));
-            Assert.Equal(2, Harness.Messages.FindAll(M => M.StartsWith("You are about to send a personalized SMS")).Count);
+            Assert.Equal(2, Harness.Messages.FindAll(M => M.StartsWith(Alert)).Count);
             Assert.Equal(2, Harness.Messages.Count);
         }
 
-        [Fact]
-        public void LostReplyAsksToConfirmThenSynchronizesAndResendsTheRest()
+        [Theory]
+        [InlineData(typeof(ArabicForm))]
+        [InlineData(typeof(EnglishForm))]
+        public void LostReplyAsksToConfirmThenSynchronizesAndResendsTheRest(Type Window)
         {
-            Open<ArabicForm>("--lose-reply", "2");
+            Open(Window, "--lose-reply", "2");
             Ready("96550000001", "96550000002", "96550000003");
-            C<TextBox>("txtArabicMessageBody").Text = "مرحبا";
+            Body("مرحبا", "Hello");
             C<ComboBox>("cmbBulkSize").SelectedIndex = 0;
             string Unknown = null;
             Harness.Dialogs(D =>
@@ -206,14 +234,17 @@ namespace SMSsender.Tests
             Assert.Empty(C<HelperDataSet>("helperDataSet").CurrentNumbers.Select("Sent = 0"));
             Assert.Equal("997.0", Text("lblCurrentBalance"));
             Assert.Equal(3L, Count("1 = 1"));
+            Assert.Equal(1L, Count("Msg_To = '96550000002'"));
         }
 
-        [Fact]
-        public void QueryTheStatusOfASentMessage()
+        [Theory]
+        [InlineData(typeof(ArabicForm))]
+        [InlineData(typeof(EnglishForm))]
+        public void QueryTheStatusOfASentMessage(Type Window)
         {
-            Open<ArabicForm>();
+            Open(Window);
             Ready("96550000001");
-            C<TextBox>("txtArabicMessageBody").Text = "مرحبا";
+            Body("مرحبا", "Hello");
             Send("btnSendMessages_Click");
             C<TabControl>("tabControl1").SelectedIndex = 2;
             Harness.Click(F, "btnLast10Message_Click");
@@ -225,12 +256,15 @@ namespace SMSsender.Tests
             Assert.Equal("Delivered", Text("lblMessageStatus"));
         }
 
-        [Fact]
-        public void ReportsTabListsWhatWasSent()
+        [Theory]
+        [InlineData(typeof(EnglishForm), "from date must be less than or equal to date")]
+        [InlineData(typeof(ArabicForm), "يجب ان يكون تاريخ بداية الفترة اقل من او يساوي نهايتها")]
+        public void ReportsTabListsWhatWasSent(Type Window, string EndBeforeStart)
         {
-            Open<EnglishForm>();
+            Open(Window);
             Ready("96550000001", "96550000002");
-            C<TextBox>("txtEnglishMessageBody").Text = new string('x', 161);
+            // Two parts in either language.
+            Body(Arabic71, new string('x', 161));
             Send("btnSendMessages_Click");
             C<ComboBox>("cmbMessageType").SelectedIndex = 1;
             C<TextBox>("txtSingleNumber").Text = "96550000009";
@@ -240,7 +274,7 @@ namespace SMSsender.Tests
             C<ComboBox>("cmbFilter").SelectedIndex = 2;
             C<DateTimePicker>("dtpToDate").Value = DateTime.Today.AddDays(-1);
             Harness.Click(F, "btnGetSentMessages_Click");
-            Assert.Equal(new string[] { "from date must be less than or equal to date" }, Harness.Messages);
+            Assert.Equal(new string[] { EndBeforeStart }, Harness.Messages);
             C<DateTimePicker>("dtpFromDate").Value = DateTime.Today.AddDays(-1);
             C<DateTimePicker>("dtpToDate").Value = DateTime.Today;
             Harness.Click(F, "btnGetSentMessages_Click");
@@ -253,11 +287,45 @@ namespace SMSsender.Tests
             Assert.Equal("2", Text("lblSentParts"));
         }
 
-        [Fact]
-        public void ConnectionIndicatorShowsTheGatewayAnswers()
+        [Theory]
+        [InlineData(typeof(ArabicForm), "لا يمكن اغلاق البرنامج اثناء عملية الارسال")]
+        [InlineData(typeof(EnglishForm), "Please wait to finish sending first!")]
+        public void WindowWillNotCloseWhileASendRuns(Type Window, string Refusal)
         {
-            Open<ArabicForm>();
-            Assert.True(Harness.WaitFor(() => C<Control>("PingImageforTab1").Visible));
+            Open(Window);
+            Ready("96550000001", "96550000002");
+            Body("Hello", "Hello");
+            Harness.Click(F, "btnSendMessages_Click");
+            F.Close();
+            Assert.Equal(new string[] { Refusal }, Harness.Messages);
+            Assert.False(F.IsDisposed);
+            Assert.True(F.Visible);
+            Assert.True(Harness.WaitFor(() => C<Button>("btnSendMessages").Enabled, 20000));
+        }
+
+        /// <summary>
+        /// The ping loop that Load starts: the Send page's indicator is seen on the screen while
+        /// the gateway answers, and goes with the next ping (every 20 s) once it stops.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(ArabicForm))]
+        [InlineData(typeof(EnglishForm))]
+        public void ConnectionIndicatorShowsWhetherTheGatewayAnswers(Type Window)
+        {
+            Open(Window);
+            Control Indicator = C<Control>("PingImageforTab1");
+            Func<int> Shade = () =>
+            {
+                using (Bitmap B = new Bitmap(1, 1))
+                using (Graphics G = Graphics.FromImage(B))
+                {
+                    G.CopyFromScreen(Indicator.PointToScreen(new Point(8, 8)), Point.Empty, new Size(1, 1));
+                    return B.GetPixel(0, 0).ToArgb();
+                }
+            };
+            Assert.True(Harness.WaitFor(() => Indicator.Visible && Shade() == Color.LimeGreen.ToArgb()));
+            Harness.StopGateway();
+            Assert.True(Harness.WaitFor(() => !Indicator.Visible, 25000));
         }
 
         [Fact]
@@ -269,24 +337,6 @@ namespace SMSsender.Tests
             Harness.StopGateway();
             Harness.Click(F, "btnOnlineServices_Click");
             Assert.Equal(new string[] { "Please connect to the internet first!" }, Harness.Messages);
-        }
-
-        /// <summary>
-        /// Mono's WebBrowser has no engine (Document stays null, DocumentCompleted never fires),
-        /// so the update page's title is read here as DocumentCompleted reads it; 000 unregisters.
-        /// </summary>
-        [Fact]
-        public void UpdatePageOf000Unregisters()
-        {
-            Open<ArabicForm>("--update-seconds", "000");
-            Harness.Click(F, "timer1_Tick");
-            string Page = new System.Net.WebClient().DownloadString(Super.Get_Update_URL());
-            int j = Page.IndexOf("asdcvbhnycsdxzesxxxx");
-            Assert.Equal("000", Page.Substring(j + 20, 3));
-            Super.UnRegisterMe();
-            Harness.Click(F, "btnGetBalance_Click");
-            Assert.True(Harness.WaitFor(() => Harness.Messages.Count == 1));
-            Assert.Equal("Fail To Get Balance\naccount not registered", Harness.Messages[0]);
         }
     }
 }

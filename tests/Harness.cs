@@ -143,6 +143,8 @@ namespace SMSsender.Tests
 
         private static void AnswerDialogs()
         {
+            // A closed dialog may be shown again (a window's own file dialog is).
+            Seen.RemoveWhere(S => !S.Visible);
             List<Form> Open = new List<Form>();
             foreach (Form F in Application.OpenForms)
             {
@@ -232,6 +234,16 @@ namespace SMSsender.Tests
                 Type = Type.BaseType;
             }
             return (T)Type.GetField(Field, Any).GetValue(Target);
+        }
+
+        /// <summary>
+        /// Types the file name into an open or save dialog (Mono's own form) and clicks its button.
+        /// </summary>
+        internal static void FileDialog(Form D, string File)
+        {
+            object Dialog = D.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(D);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog)).Text = File;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog)).PerformClick();
         }
     }
 }

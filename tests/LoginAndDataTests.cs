@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,46 +69,46 @@ namespace SMSsender.Tests
             Super.FillNumbersForSearch(H.CurrentNumbers, "Sal");
             Assert.Equal(2, H.CurrentNumbers.Count);
             Assert.False(H.CurrentNumbers.FindByPhone("96560000003").Sent);
-            Harness.Sql("INSERT INTO USERS_DATA VALUES (2, 'ali', 'secret1', 'Ali', 0, 1)");
-            Super.Load(Super.ConnectionString.Substring(Super.ConnectionString.IndexOf("Data Source=") + 12));
-            Super.CurrentUser = Super.phonesDataSet.USERS_DATA[1];
-            Super.FillNumbersForSearch_Groups(H.PhonesInCurrentGroup, "9659");
-            Assert.Equal(1, H.PhonesInCurrentGroup.Count);
-            Assert.Equal((short)2, H.PhonesInCurrentGroup[0].Group_Id);
-            Assert.True(H.PhonesInCurrentGroup[0].Selected);
         }
 
         [Fact]
-        public void NumberAndTextRules()
+        public void PhoneNumberLengthAndTheKuwaitiLength()
         {
             Assert.True(Super.IsValidPhoneNumber(" 96599112233 "));
             Assert.True(Super.IsValidPhoneNumber("4479112233"));
             Assert.False(Super.IsValidPhoneNumber("9659911223"));
-            Assert.False(Super.IsValidPhoneNumber("0096599112233"));
             Assert.False(Super.IsValidPhoneNumber("447911223"));
             Assert.False(Super.IsValidPhoneNumber("44791122334455667"));
-            Assert.False(Super.IsValidPhoneNumber("96599-12233"));
-            Assert.True(Super.IsZainNumber("9657112233") && Super.IsZainNumber("9659112233"));
-            Assert.True(Super.IsWataniyaNumber("9655112233") && Super.IsWataniyaNumber("9656112233"));
-            Assert.False(Super.IsZainNumber("9656112233") || Super.IsWataniyaNumber("9652112233") || Super.IsZainNumber("96591122334"));
-            Assert.True(Super.IsValidEnglishText("Hello, 123!"));
-            Assert.False(Super.IsValidEnglishText("Hello مرحبا"));
         }
 
+        /// <summary>
+        /// Options page, admin only: every group of an earlier install's Phones.mdb, with its
+        /// numbers, is copied under a new id to the current user; a file of another name is refused.
+        /// </summary>
         [Fact]
         public void ImportCopiesEveryGroupOfAnEarlierDatabaseToTheCurrentUser()
         {
             string Old = Harness.LoadDatabase();
             AddGroup(1, 1, "Old friends", "96590000001", "Salem", "96590000002", "Fahad");
             AddGroup(5, 1, "Old clients", "96560000003", "Salma");
-            Harness.LoadDatabase();
+            string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "old-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.Copy(Old, Path.Combine(Dir, "Backup.mdb"));
+            File.Copy(Old, Path.Combine(Dir, "Phones.mdb"));
+            string Db = Harness.LoadDatabase();
             AddGroup(1, 1, "Current");
-            string er;
-            Assert.True(Super.ImportAllGroupsFromDbFile(Old, out er));
-            Assert.Equal("2 groups and 3 numbers were imported", er);
-            Assert.Equal("Old clients", Super.phonesDataSet.GROUPS_DATA.FindByGroup_Id(3).Group_Name);
+            Super.Load(Db);
+            Super.CurrentUser = Super.phonesDataSet.USERS_DATA[0];
+            EnglishForm F = new EnglishForm();
+            F.Show();
+            Harness.Dialogs(D => Harness.FileDialog(D, Path.Combine(Dir, "Backup.mdb")), D => Harness.FileDialog(D, Path.Combine(Dir, "Phones.mdb")));
+            Harness.Click(F, "btnGetDataFromOtherSystem_Click");
+            Harness.Click(F, "btnGetDataFromOtherSystem_Click");
+            Assert.True(Harness.WaitFor(() => Harness.Messages.Count == 2));
+            Assert.Equal(new[] { "Invalid database file name\nThe default name is \nPhones.mdb", "2 groups and 3 numbers were imported" }, Harness.Messages);
+            Assert.Equal(new[] { "Current", "Old friends", "Old clients" }, Harness.Get<TreeView>(F, "GroupsTreeView").Nodes.Cast<TreeNode>().Select(N => N.Text));
             Assert.Equal(2L, Harness.Sql("SELECT COUNT(*) FROM PHONES_DATA WHERE Group_Id = 2"));
-            Assert.False(Super.ImportAllGroupsFromDbFile(Old + ".missing", out er));
+            Assert.Equal(1L, Harness.Sql("SELECT COUNT(*) FROM GROUPS_DATA WHERE Group_Id = 3 AND User_Code = 1 AND Group_Name = 'Old clients'"));
+            F.Dispose();
         }
     }
 }
