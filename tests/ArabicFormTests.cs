@@ -69,29 +69,6 @@ namespace SMSsender.Tests
             C<TreeView>("TemplateTreeView").SelectedNode = Node("TemplateTreeView", Name);
         }
 
-        private static Action<Form> GroupDialog(string Name, short Owner, Action<bool> OwnerEnabled = null)
-        {
-            return D =>
-            {
-                AddNewGroupForArabicForm G = (AddNewGroupForArabicForm)D;
-                if (OwnerEnabled != null) OwnerEnabled(G.cmbUsers.Enabled);
-                if (G.cmbUsers.Enabled) G.cmbUsers.SelectedValue = Owner;
-                G.txtGroupName.Text = Name;
-                D.DialogResult = DialogResult.OK;
-            };
-        }
-
-        private static Action<Form> PhoneDialog(string Name, string Phone)
-        {
-            return D =>
-            {
-                AddNewPhoneForArabicForm P = (AddNewPhoneForArabicForm)D;
-                P.txtName.Text = Name;
-                P.txtPhone.Text = Phone;
-                D.DialogResult = DialogResult.OK;
-            };
-        }
-
         // ---- groups
 
         [Fact]
@@ -99,14 +76,14 @@ namespace SMSsender.Tests
         {
             bool Enabled = false;
             Page(1);
-            Harness.Dialogs(GroupDialog("Clients", 2, E => Enabled = E));
+            Harness.Dialogs(Harness.GroupDialog("Clients", 2, E => Enabled = E));
             Click("btnAddNewGroup_Click");
             Assert.True(Enabled);
             Assert.Equal(1, Count("GROUPS_DATA WHERE Group_Name = 'Clients' AND User_Code = 2"));
             Assert.Equal("Clients", C<TreeView>("GroupsTreeView").SelectedNode.Text);
 
             Open("ali");
-            Harness.Dialogs(GroupDialog("Mine", 1, E => Enabled = E));
+            Harness.Dialogs(Harness.GroupDialog("Mine", 1, E => Enabled = E));
             Click("btnAddNewGroup_Click");
             Assert.False(Enabled);
             Assert.Equal(1, Count("GROUPS_DATA WHERE Group_Name = 'Mine' AND User_Code = 2"));
@@ -116,7 +93,7 @@ namespace SMSsender.Tests
         public void UpdateGroupRenamesAndChangesOwner()
         {
             Group("Work");
-            Harness.Dialogs(GroupDialog("Office", 2));
+            Harness.Dialogs(Harness.GroupDialog("Office", 2));
             Click("btnUpdateGroup_Click");
             Assert.Equal(1, Count("GROUPS_DATA WHERE Group_Id = 2 AND Group_Name = 'Office' AND User_Code = 2"));
             Assert.Equal("Office", C<TreeView>("GroupsTreeView").SelectedNode.Text);
@@ -178,7 +155,7 @@ namespace SMSsender.Tests
         public void AddPhoneRefusesShortAndDuplicateNumbers()
         {
             Group("Friends");
-            Harness.Dialogs(PhoneDialog("Short", "1234567"), PhoneDialog("Twin", "96599000001"), PhoneDialog("", "96599000005"));
+            Harness.Dialogs(Harness.PhoneDialog("Short", "1234567"), Harness.PhoneDialog("Twin", "96599000001"), Harness.PhoneDialog("", "96599000005"));
             Click("btnAddNewPhone_Click");
             Click("btnAddNewPhone_Click");
             Assert.Single(Harness.Messages);
@@ -196,7 +173,7 @@ namespace SMSsender.Tests
             G.CurrentCell = G.Rows[1].Cells[0];
             G.Rows[1].Selected = true;
             string Shown = null;
-            Harness.Dialogs(D => { Shown = ((AddNewPhoneForArabicForm)D).txtPhone.Text; PhoneDialog("Badr A", "96599000009")(D); });
+            Harness.Dialogs(D => { Shown = ((AddNewPhoneForArabicForm)D).txtPhone.Text; Harness.PhoneDialog("Badr A", "96599000009")(D); });
             Click("btnUpdatePhone_Click");
             Assert.Equal("96599000002", Shown);
             Assert.Equal(1, Count("PHONES_DATA WHERE Group_Id = 1 AND Phone = '96599000009' AND Name = 'Badr A'"));
@@ -253,7 +230,7 @@ namespace SMSsender.Tests
             Harness.Call(F, "GroupsTreeView_NodeMouseClick", C<TreeView>("GroupsTreeView"), new TreeNodeMouseClickEventArgs(Work, MouseButtons.Right, 1, 0, 0));
             Assert.Same(Work, C<TreeView>("GroupsTreeView").SelectedNode);
             Assert.Same(C<ContextMenuStrip>("contextMenuStrip1"), Work.ContextMenuStrip);
-            Harness.Dialogs(PhoneDialog("Nasser", "96599000777"));
+            Harness.Dialogs(Harness.PhoneDialog("Nasser", "96599000777"));
             C<ToolStripMenuItem>("AddMenuItem").PerformClick();
             Assert.Equal(1, Count("PHONES_DATA WHERE Group_Id = 2 AND Phone = '96599000777'"));
             Harness.MessageButton = "Yes";
@@ -317,7 +294,7 @@ namespace SMSsender.Tests
         {
             Set("txtSearchKey", "9900000");
             Click("btnSearch_Click");
-            Harness.Dialogs(GroupDialog("Everyone", 1));
+            Harness.Dialogs(Harness.GroupDialog("Everyone", 1));
             Click("btnSaveAsGroup_Click");
             Assert.Equal(4, Count("PHONES_DATA P JOIN GROUPS_DATA G ON P.Group_Id = G.Group_Id WHERE G.Group_Name = 'Everyone'"));
             Assert.NotNull(Node("GroupsTreeView", "Everyone"));

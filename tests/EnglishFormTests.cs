@@ -61,44 +61,20 @@ namespace SMSsender.Tests
             foreach (int r in Rows) G.Rows[r].Selected = true;
         }
 
-        // Answers the group dialog: records whether the owner could be chosen, types the name.
-        private bool OwnerEnabled;
-        private Action<Form> GroupDialog(string Name, short Owner)
-        {
-            return d =>
-            {
-                AddNewGroupForEnglishForm G = (AddNewGroupForEnglishForm)d;
-                OwnerEnabled = G.cmbUsers.Enabled;
-                G.txtGroupName.Text = Name;
-                G.cmbUsers.SelectedValue = Owner;
-                G.DialogResult = DialogResult.OK;
-            };
-        }
-
-        private static Action<Form> PhoneDialog(string Name, string Phone)
-        {
-            return d =>
-            {
-                AddNewPhoneForEnglishForm P = (AddNewPhoneForEnglishForm)d;
-                P.txtName.Text = Name;
-                P.txtPhone.Text = Phone;
-                P.DialogResult = DialogResult.OK;
-            };
-        }
-
         // ---- groups ----
 
         [Fact]
         public void AdminAddsAGroupForAnyOwnerOtherUsersOnlyForThemselves()
         {
-            Harness.Dialogs(GroupDialog("Clients", 2));
+            bool OwnerEnabled = false;
+            Harness.Dialogs(Harness.GroupDialog("Clients", 2, E => OwnerEnabled = E));
             Click("btnAddNewGroup_Click");
             Assert.True(OwnerEnabled);
             Assert.Contains(Nodes("GroupsTreeView"), n => n.Text == "Clients" && (short)n.Tag == 3);
             Assert.Equal(2L, Count("SELECT User_Code FROM GROUPS_DATA WHERE Group_Name = 'Clients'"));
 
             Open("sara");
-            Harness.Dialogs(GroupDialog("Mine", 2));
+            Harness.Dialogs(Harness.GroupDialog("Mine", 2, E => OwnerEnabled = E));
             Click("btnAddNewGroup_Click");
             Assert.False(OwnerEnabled);
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM GROUPS_DATA WHERE Group_Name = 'Mine' AND User_Code = 2"));
@@ -108,7 +84,7 @@ namespace SMSsender.Tests
         public void UpdateGroupRenamesAndChangesOwner()
         {
             SelectGroup("Friends");
-            Harness.Dialogs(GroupDialog("Family", 2));
+            Harness.Dialogs(Harness.GroupDialog("Family", 2));
             Click("btnUpdateGroup_Click");
             Assert.Equal("Family", C<TreeView>("GroupsTreeView").SelectedNode.Text);
             Assert.Equal("Family", Text("lblCurrentGroupName"));
@@ -169,7 +145,7 @@ namespace SMSsender.Tests
         public void AddNumberRefusesShortAndDuplicateNumbers()
         {
             SelectGroup("Friends");
-            Harness.Dialogs(PhoneDialog("Short", "1234567"), PhoneDialog("Dup", "96599000001"), PhoneDialog("", "96599000009"));
+            Harness.Dialogs(Harness.PhoneDialog("Short", "1234567"), Harness.PhoneDialog("Dup", "96599000001"), Harness.PhoneDialog("", "96599000009"));
             Click("btnAddNewPhone_Click");
             Click("btnAddNewPhone_Click");
             Click("btnAddNewPhone_Click");
@@ -184,7 +160,7 @@ namespace SMSsender.Tests
         {
             SelectGroup("Friends");
             SelectRows("CurrentGroupDataGridView", 0);
-            Harness.Dialogs(PhoneDialog("Ali K", "96599000007"));
+            Harness.Dialogs(Harness.PhoneDialog("Ali K", "96599000007"));
             Click("btnUpdatePhone_Click");
             Assert.Equal("Ali K", Harness.Sql("SELECT Name FROM PHONES_DATA WHERE Phone = '96599000007' AND Group_Id = 1"));
             Assert.Null(Helper.PhonesInCurrentGroup.FindByPhone("96599000001"));
@@ -237,7 +213,7 @@ namespace SMSsender.Tests
             Harness.Call(F, "GroupsTreeView_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(Work, MouseButtons.Right, 1, 0, 0));
             Assert.Same(C<ContextMenuStrip>("contextMenuStrip1"), Work.ContextMenuStrip);
             Assert.Same(Work, C<TreeView>("GroupsTreeView").SelectedNode);
-            Harness.Dialogs(PhoneDialog("Zaid", "96599000005"));
+            Harness.Dialogs(Harness.PhoneDialog("Zaid", "96599000005"));
             Click("AddMenuItem_Click");
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM PHONES_DATA WHERE Group_Id = 2 AND Phone = '96599000005'"));
             Harness.MessageButton = "Yes";
@@ -298,7 +274,7 @@ namespace SMSsender.Tests
         {
             C<TextBox>("txtSearchKey").Text = "9";
             Click("btnSearch_Click");
-            Harness.Dialogs(GroupDialog("Everyone", 1));
+            Harness.Dialogs(Harness.GroupDialog("Everyone", 1));
             Click("btnSaveAsGroup_Click");
             Assert.Contains(Nodes("GroupsTreeView"), n => n.Text == "Everyone");
             Assert.Equal(3L, Count("SELECT COUNT(*) FROM PHONES_DATA P JOIN GROUPS_DATA G ON P.Group_Id = G.Group_Id WHERE G.Group_Name = 'Everyone'"));

@@ -245,5 +245,33 @@ namespace SMSsender.Tests
             ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog)).Text = File;
             ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog)).PerformClick();
         }
+
+        /// <summary>
+        /// Answers the group dialog of either window: reports whether the owner could be chosen,
+        /// chooses it when it can, types the name and clicks OK.
+        /// </summary>
+        internal static Action<Form> GroupDialog(string Name, short Owner, Action<bool> OwnerEnabled = null)
+        {
+            return D =>
+            {
+                AddNewGroupForEnglishForm G = (AddNewGroupForEnglishForm)D;
+                if (OwnerEnabled != null) OwnerEnabled(G.cmbUsers.Enabled);
+                if (G.cmbUsers.Enabled) G.cmbUsers.SelectedValue = Owner;
+                G.txtGroupName.Text = Name;
+                D.DialogResult = DialogResult.OK;
+            };
+        }
+
+        /// <summary>Answers the phone dialog of either window with a name and a number.</summary>
+        internal static Action<Form> PhoneDialog(string Name, string Phone)
+        {
+            return D =>
+            {
+                AddNewPhoneForEnglishForm P = (AddNewPhoneForEnglishForm)D;
+                P.txtName.Text = Name;
+                P.txtPhone.Text = Phone;
+                D.DialogResult = DialogResult.OK;
+            };
+        }
     }
 }
