@@ -76,7 +76,7 @@ namespace SMSsender
                             HelperPhoneRow.Selected = true;
                             helperDataSet.PhonesInCurrentGroup.AddPhonesInCurrentGroupRow(HelperPhoneRow);
                         }
-                        catch (OleDbException oleEx)
+                        catch (Exception oleEx)
                         {
                             // On a failed insert the staged row is thrown away. Without this, the
                             // next Update on PHONES_DATA would try to insert it again.
@@ -146,7 +146,12 @@ namespace SMSsender
                     lblCurrentGroupName.Text = GroupRow.Group_Name;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // The row keeps what is stored, so no later Update sends the failed change again.
+                Super.phonesDataSet.GROUPS_DATA.RejectChanges();
+                MessageBox.Show("Exception In ArabicForm.btnUpdateGroup_Click : " + ex.Message);
+            }
         }
 
         private void btnDeleteGroup_Click(object sender, System.EventArgs e)
@@ -192,7 +197,12 @@ namespace SMSsender
                 // The node is removed last, while SelectedNode still points at the deleted group.
                 GroupsTreeView.Nodes.Remove(GroupsTreeView.SelectedNode);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // The row keeps what is stored, so no later Update sends the failed change again.
+                Super.phonesDataSet.GROUPS_DATA.RejectChanges();
+                MessageBox.Show("Exception In ArabicForm.btnDeleteGroup_Click : " + ex.Message);
+            }
         }
 
         private void btnUpdatePhone_Click(object sender, System.EventArgs e)
@@ -490,9 +500,11 @@ namespace SMSsender
             catch (Exception generalEx)
             {
                 // On any failure, staged phone rows are discarded so a later Update does not
-                // resend them. The group row written before the failure stays in place.
+                // resend them, and so is a group row that was not written. The group row written
+                // before the failure stays in place.
                 Super.phonesDataSet.PHONES_DATA.Clear();
                 Super.phonesDataSet.PHONES_DATA.AcceptChanges();
+                Super.phonesDataSet.GROUPS_DATA.RejectChanges();
 
                 MessageBox.Show("Exception in ArabicForm.btnSaveAsGroup_Click: " + generalEx.Message);
             }
@@ -852,7 +864,12 @@ namespace SMSsender
                 // Delete and Load.
                 btnNewTemplate_Click(null, null);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // The row keeps what is stored, so no later Update sends the failed change again.
+                Super.phonesDataSet.TEMPLATES_DATA.RejectChanges();
+                MessageBox.Show("Exception In ArabicForm.btnDeleteTemplate_Click : " + ex.Message);
+            }
         }
 
         /// <summary>

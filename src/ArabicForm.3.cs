@@ -98,7 +98,7 @@ namespace SMSsender
             catch (Exception ex)
             {
                 FillSentMessagspictureBox.Visible = false;
-                btnGetSentMessages.Visible = true;
+                btnGetSentMessages.Enabled = true;
                 MessagesReportDataGridView.Visible = true;
                 MessageBox.Show("Exception In ArabicForm.btnGetSentMessages_Click: " + ex.Message);
             }
@@ -118,10 +118,9 @@ namespace SMSsender
                 
             }
 
-            catch 
+            catch (Exception ex)
             {
-               
-
+                MessageBox.Show("Exception In ArabicForm.FillSentMessagesTable: " + ex.Message);
             }
         }
 
@@ -219,7 +218,7 @@ namespace SMSsender
         {
             try
             {
-                if (txtOldPassword.Text != Super.CurrentUser.U_Password)
+                if (!Super.CheckPassword(txtOldPassword.Text, Super.CurrentUser.U_Password))
                 {
                     MessageBox.Show("كلمة المرور القديمة غير صحيحة");
                     txtOldPassword.Focus();
@@ -237,7 +236,7 @@ namespace SMSsender
                     MessageBox.Show("لا يوجد تطابق بين كلمة المرور الجديدة وخانة التأكيد");
                     return;
                 }
-                Super.CurrentUser.U_Password = txtNewPassword.Text;
+                Super.CurrentUser.U_Password = Super.HashPassword(txtNewPassword.Text);
                 Super.UsersData_DA.Update(Super.phonesDataSet.USERS_DATA);
                 Super.phonesDataSet.USERS_DATA.AcceptChanges();
                 MessageBox.Show("تم تحديث كلمة المرور بنجاح لا تنسى ان تستخدم كلمة المرور الجديدة في المرة التالية لإستخدام البرنامج");
@@ -248,6 +247,8 @@ namespace SMSsender
             }
             catch
             {
+                // The user keeps the password that is stored.
+                Super.phonesDataSet.USERS_DATA.RejectChanges();
                 MessageBox.Show("فشل تحديث كلمة المرور");
             }
             
@@ -703,6 +704,7 @@ namespace SMSsender
 
 
                 }
+                f.Dispose();
 
                 
             }

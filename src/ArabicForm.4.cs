@@ -11,9 +11,9 @@ namespace SMSsender
         {
             try
             {
-                // Only report types 1 and 2 are printed; 0 means no report has been loaded yet.
-                // Type 1 is set by the search by number, and type 2 uses the date range from the
-                // two pickers in the subtitle.
+                // Report types 1 to 3 are printed; 0 means no report has been loaded yet. Type 1
+                // is set by the last 10 messages, type 2 uses the date range from the two pickers
+                // in the subtitle, and type 3 the number searched for.
                 if (PrintedReportType == 0) return;
                 // While the loading picture is visible, a background fill of SENT_MESSAGES is
                 // still running, so printing now would print a half-filled grid.
@@ -22,10 +22,11 @@ namespace SMSsender
                 //**********************************************************************
                 DGVPrinter Printer = new DGVPrinter();
                 Printer.Title = "SMS Business Messaging Report";
-                // The default subtitle names the last 10 messages; only report type 2 replaces it
-                // with the date range below.
+                // The default subtitle names the last 10 messages; report types 2 and 3 replace it
+                // below.
                 String SubTitleText = "Report For The Last 10 Messages Sent,    Printed At: " + DateTime.Now.ToString() + ",    Printed By: " + Super.CurrentUser.U_Full_Name;
                 if (PrintedReportType == 2) SubTitleText = "Sent Messages From " + dtpFromDate.Value.ToShortDateString() + "    To " + dtpToDate.Value.ToShortDateString() + " , Printed At: " + DateTime.Now.ToString() + " Printed By: " + Super.CurrentUser.U_Full_Name;
+                if (PrintedReportType == 3) SubTitleText = "Sent Messages To Numbers Containing " + TextFortxtSearchByNumber + ",    Printed At: " + DateTime.Now.ToString() + ",    Printed By: " + Super.CurrentUser.U_Full_Name;
                 Printer.SubTitle = SubTitleText;
                 // LineLimit with NoClip lets the long subtitle wrap onto whole lines instead of
                 // being cut off at the page edge.
@@ -214,14 +215,13 @@ namespace SMSsender
                 if (Res.ShowDialog(this) != DialogResult.OK) { return; }
                 QueryMessagePictureBox.Visible = true;
                 btnExportAsExcel.Enabled = false;
-                // ETE is shared by both Excel exports. Starting one export while the other is
-                // still running would replace the delegate that the earlier callback calls
-                // EndInvoke on.
+                // ETE is shared by both Excel exports, so each call hands its own delegate to its
+                // callback, which calls EndInvoke on it.
                 ETE = new ImportFromPreviousVersion(ExportToExcel);
                 AsyncCallback Tag = new AsyncCallback(CallBackForExportToExcel);
                 // The result text goes into the shared ResultForExportToExcel field, which the
                 // group export also writes.
-                ETE.BeginInvoke(Res.FileName, out ResultForExportToExcel, Tag, null);
+                ETE.BeginInvoke(Res.FileName, out ResultForExportToExcel, Tag, ETE);
             }
             catch (Exception ee)
             {
@@ -230,14 +230,14 @@ namespace SMSsender
         }
 
         /// <summary>
-        /// Runs on a worker thread but reads MessagesReportDataGridView directly. The message
-        /// returned through er becomes the text of the completion dialog.
+        /// Runs on a worker thread; MessagesReportDataGridView is read on the form's thread. The
+        /// message returned through er becomes the text of the completion dialog.
         /// </summary>
         private Boolean ExportToExcel(String FileName, out String er)
         {
             try
             {
-                Workbook wb = ExcelGenerator.Generate(MessagesReportDataGridView);
+                Workbook wb = (Workbook)this.Invoke(new Func<DataGridView, Workbook>(ExcelGenerator.Generate), MessagesReportDataGridView);
                 wb.Save(FileName);
                 er = "تم تصدير البيانات بنجاح إلى الملف\n" + FileName;
                 return true;
@@ -253,7 +253,7 @@ namespace SMSsender
         {
             try
             {
-                ETE.EndInvoke(out ResultForExportToExcel, ar);
+                ((ImportFromPreviousVersion)ar.AsyncState).EndInvoke(out ResultForExportToExcel, ar);
                 MethodInvoker mi = new MethodInvoker(UpdateInterfaceForExportToExcel);
                 this.Invoke(mi);
             }
@@ -302,9 +302,9 @@ namespace SMSsender
                 btnGroupExportAsExcel.Enabled = false;
                 ETE = new ImportFromPreviousVersion(ExportGroupToExcel);
                 AsyncCallback Tag = new AsyncCallback(CallBackForExportGroupToExcel);
-                // The group export reuses the same ETE delegate and result field as the report
+                // The group export reuses the same ETE field and result field as the report
                 // export.
-                ETE.BeginInvoke(Res.FileName, out ResultForExportToExcel, Tag, null);
+                ETE.BeginInvoke(Res.FileName, out ResultForExportToExcel, Tag, ETE);
             }
             catch (Exception ee)
             {
@@ -316,7 +316,7 @@ namespace SMSsender
         {
             try
             {
-                Workbook wb = ExcelGenerator.Generate(CurrentGroupDataGridView);
+                Workbook wb = (Workbook)this.Invoke(new Func<DataGridView, Workbook>(ExcelGenerator.Generate), CurrentGroupDataGridView);
                 wb.Save(FileName);
                 er = "تم حفظ البيانات بنجاح في الملف\n" + FileName;
                 return true;
@@ -332,7 +332,7 @@ namespace SMSsender
         {
             try
             {
-                ETE.EndInvoke(out ResultForExportToExcel, ar);
+                ((ImportFromPreviousVersion)ar.AsyncState).EndInvoke(out ResultForExportToExcel, ar);
                 MethodInvoker mi = new MethodInvoker(UpdateInterfaceForExportGroupToExcel);
                 this.Invoke(mi);
             }
@@ -416,10 +416,11 @@ namespace SMSsender
                 helperDataSet.SENT_MESSAGES.Clear();
                 helperDataSet.SENT_MESSAGES.AcceptChanges();
                 UpdateSentMessagesCounter();
-                // Type 1 marks the data as a search by number, which prints with the default
+                // Type 3 marks the data as a search by number, which prints the number in its
                 // subtitle.
-                PrintedReportType = 1;
+                PrintedReportType = 3;
                 SelectedIndexForcmbFilter = cmbFilter.SelectedIndex;
+                TextFortxtSearchByNumber = txtSearchByNumber.Text.Trim();
                 FillSentMessagspictureBox.Visible = true;
                 btnGetSentMessages.Enabled = false;
                 // The grid is detached and hidden while the worker fills the table it was bound
@@ -433,27 +434,27 @@ namespace SMSsender
             catch (Exception ee)
             {
                 FillSentMessagspictureBox.Visible = false;
-                // This sets Visible, while the start of the handler disabled the button through
-                // Enabled.
-                btnGetSentMessages.Visible = true;
+                btnGetSentMessages.Enabled = true;
                 MessagesReportDataGridView.Visible = true;
                 MessageBox.Show("Exception In ArabicForm.btnGetSentMessages_Click: " + ee.Message);
             }
         }
 
         /// <summary>
-        /// Runs on a worker thread. Any exception is swallowed, so a failed search leaves the table
-        /// empty and still reaches the completion callback.
+        /// Runs on a worker thread. A failed search is shown, leaves the table empty and still
+        /// reaches the completion callback.
         /// </summary>
         private void FillSentMessagesTable_ByNumber()
         {
             try
             {
-                // The trimmed search text is read again here, so it must not change between the
-                // click and this call.
-                Super.FillSentMessagesTable_ByNumber(helperDataSet.SENT_MESSAGES, txtSearchByNumber.Text.Trim());
+                // The trimmed search text as it was at the click.
+                Super.FillSentMessagesTable_ByNumber(helperDataSet.SENT_MESSAGES, TextFortxtSearchByNumber);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Exception In ArabicForm.FillSentMessagesTable_ByNumber: " + ex.Message);
+            }
         }
 
         //************************************************************************************

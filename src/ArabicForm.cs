@@ -242,19 +242,26 @@ namespace SMSsender
             try
             {
                 // When the service asks for confirmation and the user accepts, sending restarts at
-                // once with the warning suppressed. Only rows still marked unsent are sent again.
+                // once with the warning suppressed. Only rows still marked unsent are sent again;
+                // when the sync found every number sent, the send is over and ends below.
                 if (NeedConfirm)
                 {
+                    NeedConfirm = false;
                     ConfirmationForArabicForm CF = new ConfirmationForArabicForm();
                     DialogResult DR = CF.ShowDialog();
+                    CF.Dispose();
                     if (DR == System.Windows.Forms.DialogResult.OK)
                     {
-                        // Set to false so that the personalized-message Yes/No prompt is not shown
-                        // a second time. btnSendMessages_Click sets it back to true.
-                        ShowAlertMesage = false;
-                        System.Threading.Thread.Sleep(100);
-                        btnSendMessages_Click(null, null);
-                        return;
+                        Success = helperDataSet.CurrentNumbers.Select("Sent = 0").Length < 1;
+                        if (!Success)
+                        {
+                            // Set to false so that the personalized-message Yes/No prompt is not
+                            // shown a second time. btnSendMessages_Click sets it back to true.
+                            ShowAlertMesage = false;
+                            System.Threading.Thread.Sleep(100);
+                            btnSendMessages_Click(null, null);
+                            return;
+                        }
                     }
                 }
                 btnUnCheckAll.Enabled = true;
@@ -443,12 +450,17 @@ namespace SMSsender
                     }
                     catch (System.Data.OleDb.OleDbException ex)
                     {
+                        // The row that was not written is dropped, so no later Update sends it.
+                        Super.phonesDataSet.GROUPS_DATA.RejectChanges();
                         MessageBox.Show("Exception In ArabicForm.btnAddNewGroup_Click : " + ex.Message);
                     }
 
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Exception In ArabicForm.btnAddNewGroup_Click : " + ex.Message);
+            }
         }
 
         /// <summary>
@@ -748,6 +760,7 @@ namespace SMSsender
             {
                 // Any error before the async call is reported through the normal completion path,
                 // so the buttons are re-enabled.
+                Success = false;
                 er = "Exception In ArabicForm.btnSendMessages_Click: " + ex.Message;
                 UpdateInterface();
             }

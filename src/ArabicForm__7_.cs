@@ -269,6 +269,7 @@ namespace SMSsender
         /// Zero is the index of the first item, so the filter starts on its first entry.
         /// </summary>
         private int SelectedIndexForcmbFilter = 0;
+        private string TextFortxtSearchByNumber = "";
         private AsyncCallback OriginatorsCb;
         private bool PingSuccess = false;
         #endregion

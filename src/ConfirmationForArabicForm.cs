@@ -67,7 +67,8 @@ namespace SMSsender
             {
                 Success = false;
                 er = ex.Message;
-                MessageBox.Show(er);
+                // As after a failed sync: the failure is shown and the button enabled for a retry.
+                if (this.IsHandleCreated) this.Invoke(new MethodInvoker(UpdateInterface));
             }
         }
      

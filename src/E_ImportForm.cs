@@ -106,6 +106,7 @@ namespace SMSsender
                 lstSheets.Items.Clear();
                 helperDataSet.PhonesInCurrentGroup.Clear();
                 helperDataSet.PhonesInCurrentGroup.AcceptChanges();
+                UpdatePhonesInCurrentGroupCounter();
 
 
                 MessageBox.Show(ehh.Message );

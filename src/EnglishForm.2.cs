@@ -367,17 +367,24 @@ namespace SMSsender
 			{
 				// After the user confirms, the whole send is repeated with the
 				// personalised-message warning suppressed once. The return skips re-enabling the
-				// controls because the new send disables them again.
+				// controls because the new send disables them again. When the sync found every
+				// number sent, nothing is repeated and the send ends below.
 				if(NeedConfirm)
 				{
+					NeedConfirm = false;
 					ConfirmationForEnglishForm ConForm = new ConfirmationForEnglishForm();
 					DialogResult dr = ConForm.ShowDialog();
+					ConForm.Dispose();
 					if(dr == DialogResult.OK)
 					{
-						this.ShowAlertMesage = false;
-						Thread.Sleep(100);
-						btnSendMessages_Click(null,null);
-						return;
+						Success = helperDataSet.CurrentNumbers.Select("Sent = 0").Length < 1;
+						if(!Success)
+						{
+							this.ShowAlertMesage = false;
+							Thread.Sleep(100);
+							btnSendMessages_Click(null,null);
+							return;
+						}
 					}				
 				}
 
@@ -519,11 +526,16 @@ namespace SMSsender
 					}
 					catch(System.Data.OleDb.OleDbException er)
 					{
+						// The row that was not written is dropped, so no later Update sends it.
+						Super.phonesDataSet.GROUPS_DATA.RejectChanges();
 						MessageBox.Show("Exception In EnglishForm.btnAddNewGroup_Click : " + er.Message);
 					}				
 				}
 			}
-			catch{}
+			catch(Exception ex)
+			{
+				MessageBox.Show("Exception In EnglishForm.btnAddNewGroup_Click : " + ex.Message);
+			}
 		}
 
 		private void EnglishForm_Load(object sender, EventArgs e)
@@ -825,6 +837,7 @@ namespace SMSsender
 			}
 			catch(Exception Exp)
 			{
+				Success = false;
 				er = "Exception In EnglishForm.btnSendMessages_Click: " + Exp.Message;
 				UpdateInterface();
 			}

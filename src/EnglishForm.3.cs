@@ -72,7 +72,7 @@ namespace SMSsender
 							srpd.Selected = true;
 							helperDataSet.PhonesInCurrentGroup.AddPhonesInCurrentGroupRow(srpd);							
 						}
-						catch(OleDbException oex)
+						catch(Exception oex)
 						{
 							// Throw away any staged rows left by the failed insert, so the next
 							// Update on this table does not try to write them again.
@@ -136,8 +136,11 @@ namespace SMSsender
 					lblCurrentGroupName.Text=drgd.Group_Name;
 				}
 			}
-			catch
+			catch(Exception ex)
 			{
+				// The row keeps what is stored, so no later Update sends the failed change again.
+				Super.phonesDataSet.GROUPS_DATA.RejectChanges();
+				MessageBox.Show("Exception in EnglishForm.btnUpdateGroup_Click: " + ex.Message);
 			}
 		}
 
@@ -180,8 +183,11 @@ namespace SMSsender
 				lblCurrentGroupName.Text="";
 				GroupsTreeView.Nodes.Remove(GroupsTreeView.SelectedNode);
 			}
-			catch
+			catch(Exception ex)
 			{
+				// The row keeps what is stored, so no later Update sends the failed change again.
+				Super.phonesDataSet.GROUPS_DATA.RejectChanges();
+				MessageBox.Show("Exception in EnglishForm.btnDeleteGroup_Click: " + ex.Message);
 			}
 		}
 
@@ -421,9 +427,10 @@ namespace SMSsender
 			catch(Exception ex)
 			{
 				// If anything fails, unsaved phone rows are dropped so they are not sent by a
-				// later Update.
+				// later Update, and so is a group row that was not written.
 				Super.phonesDataSet.PHONES_DATA.Clear();
 				Super.phonesDataSet.PHONES_DATA.AcceptChanges();				
+				Super.phonesDataSet.GROUPS_DATA.RejectChanges();
 				MessageBox.Show("Exception in EnglishForm.btnSaveAsGroup_Click: "+ex.Message);
 			}
 		}
@@ -737,8 +744,11 @@ namespace SMSsender
 				// node is gone.
 				btnNewTemplate_Click(null,null);
 			}
-			catch
+			catch(Exception ex)
 			{
+				// The row keeps what is stored, so no later Update sends the failed change again.
+				Super.phonesDataSet.TEMPLATES_DATA.RejectChanges();
+				MessageBox.Show("Exception in EnglishForm.btnDeleteTemplate_Click: " + ex.Message);
 			}
 		}
 

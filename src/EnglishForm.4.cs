@@ -37,7 +37,7 @@ namespace SMSsender
             catch (Exception exc)
             {
                 FillSentMessagspictureBox.Visible = false;
-                btnGetSentMessages.Visible = true;
+                btnGetSentMessages.Enabled = true;
                 MessagesReportDataGridView.Visible = true;
                 MessageBox.Show("Exception In EnglishForm.btnGetSentMessages_Click: " + exc.Message);
             }
@@ -51,7 +51,10 @@ namespace SMSsender
                 To = To.AddDays(1);
                 Super.FillSentMessagesTable(helperDataSet.SENT_MESSAGES, From, To, SelectedIndexForcmbFilter);
             }
-            catch { }
+            catch (Exception exc)
+            {
+                MessageBox.Show("Exception In EnglishForm.FillSentMessagesTable: " + exc.Message);
+            }
         }
 
         private void CallBackForFillSentMessagesTable(IAsyncResult ar)
@@ -142,7 +145,7 @@ namespace SMSsender
         {
             try
             {
-                if (txtOldPassword.Text != Super.CurrentUser.U_Password)
+                if (!Super.CheckPassword(txtOldPassword.Text, Super.CurrentUser.U_Password))
                 {
                     MessageBox.Show("Current password is invalid!");
                     txtOldPassword.Focus();
@@ -159,7 +162,7 @@ namespace SMSsender
                     MessageBox.Show("Password is not the same!");
                     return;
                 }
-                Super.CurrentUser.U_Password = txtNewPassword.Text;
+                Super.CurrentUser.U_Password = Super.HashPassword(txtNewPassword.Text);
                 Super.UsersData_DA.Update(Super.phonesDataSet.USERS_DATA);
                 Super.phonesDataSet.USERS_DATA.AcceptChanges();
                 MessageBox.Show("your password has been updated successfully");
@@ -169,6 +172,8 @@ namespace SMSsender
             }
             catch (Exception exc)
             {
+                // The user keeps the password that is stored.
+                Super.phonesDataSet.USERS_DATA.RejectChanges();
                 MessageBox.Show("Exception in EnglisgForm.btnUpdatePassword_Click: " + exc.Message);
             }
         }
@@ -521,6 +526,7 @@ namespace SMSsender
                     }
 
                 }
+                importForm.Dispose();
             }
             catch (Exception exc)
             {
@@ -894,6 +900,11 @@ namespace SMSsender
                         + dtpToDate.Value.ToShortDateString() + " , Printed At: " + DateTime.Now.ToString()
                         + " Printed By: " + Super.CurrentUser.U_Full_Name;
 
+                }
+                if (PrintedReportType == 3)
+                {
+                    SubTitle = "Sent Messages To Numbers Containing " + TextFortxtSearchByNumber + ",    Printed At: "
+                        + DateTime.Now.ToString() + ",    Printed By: " + Super.CurrentUser.U_Full_Name;
                 }
                 PR.SubTitle = SubTitle;
                 PR.SubTitleFormatFlags = StringFormatFlags.LineLimit | StringFormatFlags.NoClip;

@@ -127,7 +127,7 @@ namespace SMSsender
 				// ETE.BeginInvoke runs ExportToExcel on a thread-pool thread so the form stays
 				// responsive while the workbook is written; the out argument here is not filled
 				// in, and the result text is read back in the callback through EndInvoke.
-				ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, ExportToExcel_CallBack, null);
+				ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, ExportToExcel_CallBack, ETE);
 			}
 			catch (Exception ex)
 			{
@@ -144,7 +144,8 @@ namespace SMSsender
 		{
 			try
 			{
-				CarlosAg.ExcelXmlWriter.Workbook book = ExcelGenerator.Generate(MessagesReportDataGridView );
+				// The grid is read on the form's thread.
+				CarlosAg.ExcelXmlWriter.Workbook book = (CarlosAg.ExcelXmlWriter.Workbook)this.Invoke(new Func<DataGridView, CarlosAg.ExcelXmlWriter.Workbook>(ExcelGenerator.Generate), MessagesReportDataGridView);
 				book.Save(FileName);
 				
 				er = "Data exported successfully to file\n" + FileName;
@@ -161,10 +162,11 @@ namespace SMSsender
 		{
 			try
 			{
-				// EndInvoke must be called with the same delegate that started the call; it
+				// EndInvoke must be called with the same delegate that started the call, which
+				// BeginInvoke handed over as the state, since the group export reuses ETE; it
 				// returns the result text from ExportToExcel into ResultForExportToExcel before
 				// the interface update reads it.
-				ETE.EndInvoke(out ResultForExportToExcel, ar);
+				((ImportFromPreviousVersion)ar.AsyncState).EndInvoke(out ResultForExportToExcel, ar);
 
 				MethodInvoker Method = new MethodInvoker(UpdateInterfaceForExportToExcel);
 				// The callback runs on a pool thread, so the picture box, button and message box
@@ -218,8 +220,9 @@ namespace SMSsender
 				ETE = new ImportFromPreviousVersion(ExportGroupToExcel) ;
 				AsyncCallback ExportToExcel_CallBack = new AsyncCallback(CallBackForExportGroupToExcel);
 				// This reuses the same ETE field and result string as the message report export,
-				// with a different target method and callback.
-				ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, ExportToExcel_CallBack, null);
+				// with a different target method and callback; the callback ends the call through
+				// the delegate handed over as the state.
+				ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, ExportToExcel_CallBack, ETE);
 			}
 			catch (Exception ex)
 			{
@@ -237,7 +240,8 @@ namespace SMSsender
 		{
 			try
 			{
-				CarlosAg.ExcelXmlWriter.Workbook book = ExcelGenerator.Generate(CurrentGroupDataGridView );
+				// The grid is read on the form's thread.
+				CarlosAg.ExcelXmlWriter.Workbook book = (CarlosAg.ExcelXmlWriter.Workbook)this.Invoke(new Func<DataGridView, CarlosAg.ExcelXmlWriter.Workbook>(ExcelGenerator.Generate), CurrentGroupDataGridView);
 				book.Save(FileName);
 				
 				er = "Data saved successfully to file\n" + FileName;
@@ -258,7 +262,7 @@ namespace SMSsender
 			{
 				// This collects the group export's result text, which
 				// UpdateInterfaceForExportGroupToExcel then shows.
-				ETE.EndInvoke(out ResultForExportToExcel, ar);
+				((ImportFromPreviousVersion)ar.AsyncState).EndInvoke(out ResultForExportToExcel, ar);
 
 				MethodInvoker Method = new MethodInvoker(UpdateInterfaceForExportGroupToExcel);
 				this.Invoke(Method);				
@@ -361,9 +365,10 @@ namespace SMSsender
 				helperDataSet.SENT_MESSAGES.AcceptChanges();
 				UpdateSentMessagesCounter();
 
-				// Report type 1 marks the results as coming from the by-number search.
-				PrintedReportType = 1;
+				// Report type 3 marks the results as coming from the by-number search.
+				PrintedReportType = 3;
 				SelectedIndexForcmbFilter = cmbFilter.SelectedIndex;
+				TextFortxtSearchByNumber = txtSearchByNumber.Text.Trim();
 				FillSentMessagspictureBox.Visible = true;
 				btnGetSentMessages.Enabled = false;
 				MessagesReportDataGridView.Visible = false;
@@ -378,7 +383,7 @@ namespace SMSsender
 			catch (Exception ex)
 			{
 				FillSentMessagspictureBox.Visible = false;
-				btnGetSentMessages.Visible = true;
+				btnGetSentMessages.Enabled = true;
 				MessagesReportDataGridView.Visible = true;
 
 				MessageBox.Show("Exception In ArabicForm.btnGetSentMessages_Click: " + ex.Message);
@@ -391,11 +396,12 @@ namespace SMSsender
 		{
 			try
 			{
-				// The search text is trimmed the same way as in the empty check above.
-				Super.FillSentMessagesTable_ByNumber(helperDataSet.SENT_MESSAGES, txtSearchByNumber.Text.Trim());
+				// The search text as the click trimmed it for the empty check above.
+				Super.FillSentMessagesTable_ByNumber(helperDataSet.SENT_MESSAGES, TextFortxtSearchByNumber);
 			}
-			catch
+			catch(Exception ex)
 			{
+				MessageBox.Show("Exception In EnglishForm.FillSentMessagesTable_ByNumber: " + ex.Message);
 			}
 		}
 		#endregion FillSentMessagesTable_ByNumber

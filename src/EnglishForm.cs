@@ -259,6 +259,7 @@ namespace SMSsender
         AsyncCallback BalanceCb;
         AsyncCallback QueryMegCb;
         int SelectedIndexForcmbFilter;
+        string TextFortxtSearchByNumber;
 
         AsyncCallback OriginatorsCb;
         private bool PingSuccess;

@@ -13,7 +13,7 @@ namespace SMSsender
         /// <summary>
         /// One sheet: a row of the visible columns' headers, then one row per grid row with the
         /// same columns. Numbers are written as numbers, everything else as text. The exports
-        /// call it from a worker thread, so it only reads the grid.
+        /// call it through Invoke, on the grid's own thread.
         /// </summary>
         public static Workbook Generate(DataGridView grid)
         {

@@ -56,7 +56,7 @@ namespace SMSsender
                 this.txtUserPassword.Focus();
                 return;
             }
-            if (user[0].U_Password != this.txtUserPassword.Text)
+            if (!Super.CheckPassword(this.txtUserPassword.Text, user[0].U_Password))
             {
                 MessageBox.Show("اسم المستخدم أو كلمة المرور غير صحيح\nInvalid User Name And/or Password");
                 this.txtUserPassword.Focus();
@@ -125,7 +125,7 @@ namespace SMSsender
 
         private void txtUserId_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13 && this.txtUserId.Text.Trim().Length > 1)
+            if (e.KeyChar == 13 && this.txtUserId.Text.Trim().Length > 0)
             {
                 e.Handled = true;
                 if (this.txtUserPassword.Text.Length > 0)

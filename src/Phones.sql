@@ -1,4 +1,5 @@
--- Schema of Phones.mdb, the program's database, with its one seeded user.
+-- Schema of Phones.mdb, the program's database, with its one seeded user. Passwords are kept
+-- as Super.HashPassword makes them: admin's is 123456.
 CREATE TABLE USERS_DATA (
     U_Code smallint PRIMARY KEY,
     U_Login_Name text NOT NULL UNIQUE,
@@ -42,4 +43,4 @@ CREATE TABLE SENT_MESSAGES (
     Msg_Cost int
 );
 INSERT INTO USERS_DATA (U_Code, U_Login_Name, U_Password, U_Full_Name, U_Is_Blocked, U_Active_Interface)
-VALUES (1, 'admin', '123456', 'Administrator', 0, 1);
+VALUES (1, 'admin', 'Y4NpvnHHPeMpIs6rqTDgxrEtLe6tj2dhEab+3pn9d+J6vfnr', 'Administrator', 0, 1);

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 
 namespace SMSsender
@@ -280,6 +281,30 @@ namespace SMSsender
                 er = "Import failed: " + ex.Message;
                 return false;
             }
+        }
+
+        /// <summary>
+        /// A password as USERS_DATA keeps it: a new random salt, then the PBKDF2 hash of the
+        /// password with that salt, both in Base64 (48 characters).
+        /// </summary>
+        internal static string HashPassword(string Password)
+        {
+            byte[] Salt = new byte[12];
+            new RNGCryptoServiceProvider().GetBytes(Salt);
+            return HashPassword(Password, Salt);
+        }
+
+        private static string HashPassword(string Password, byte[] Salt)
+        {
+            return Convert.ToBase64String(Salt) + Convert.ToBase64String(new Rfc2898DeriveBytes(Password, Salt, 10000).GetBytes(24));
+        }
+
+        /// <summary>
+        /// True when the password is the one whose hash is stored.
+        /// </summary>
+        internal static bool CheckPassword(string Password, string Stored)
+        {
+            return Stored.Length == 48 && HashPassword(Password, Convert.FromBase64String(Stored.Substring(0, 16))) == Stored;
         }
 
         /// <summary>

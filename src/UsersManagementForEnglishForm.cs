@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
@@ -8,7 +9,8 @@ namespace SMSsender
 {
     /// <summary>
     /// Borderless admin dialog: a grid over Super.phonesDataSet.USERS_DATA, written to the
-    /// database by btnSave through Super.UsersData_DA.
+    /// database by btnSave through Super.UsersData_DA. A password typed into the grid is kept
+    /// only as its hash.
     /// </summary>
     class UsersManagementForEnglishForm : Form
     {
@@ -29,6 +31,16 @@ namespace SMSsender
         {
             InitializeComponent();
             this.uSERSDATABindingSource.DataSource = Super.phonesDataSet;
+            Super.phonesDataSet.USERS_DATA.ColumnChanging += new DataColumnChangeEventHandler(this.USERS_DATA_ColumnChanging);
+        }
+
+        // The grid writes a cell back even when it was not changed, so only a new value is hashed.
+        private void USERS_DATA_ColumnChanging(object sender, DataColumnChangeEventArgs e)
+        {
+            if (e.Column.ColumnName == "U_Password" && e.ProposedValue is string && !e.ProposedValue.Equals(e.Row[e.Column]))
+            {
+                e.ProposedValue = Super.HashPassword((string)e.ProposedValue);
+            }
         }
 
         // A new user takes the next code (the highest code plus one), is not blocked and
@@ -79,6 +91,7 @@ namespace SMSsender
         // Changes left unsaved are dropped, so that no later Update of USERS_DATA writes them.
         private void UsersManagementForEnglishForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            Super.phonesDataSet.USERS_DATA.ColumnChanging -= new DataColumnChangeEventHandler(this.USERS_DATA_ColumnChanging);
             Super.phonesDataSet.USERS_DATA.RejectChanges();
         }
 

@@ -92,8 +92,15 @@ namespace SMSsender.Tests
         [Fact]
         public void UpdateGroupRenamesAndChangesOwner()
         {
+            // The database refuses the change: it is shown, and nothing is left to be sent again.
+            Harness.Sql("CREATE TRIGGER Refuse BEFORE UPDATE ON GROUPS_DATA BEGIN SELECT RAISE(ABORT, 'refused'); END");
             Group("Work");
-            Harness.Dialogs(Harness.GroupDialog("Office", 2));
+            Harness.Dialogs(Harness.GroupDialog("Office", 2), Harness.GroupDialog("Office", 2));
+            Click("btnUpdateGroup_Click");
+            Assert.EndsWith("refused", Harness.Messages.Single());
+            Assert.Equal("Work", C<TreeView>("GroupsTreeView").SelectedNode.Text);
+            Assert.Null(Super.phonesDataSet.GROUPS_DATA.GetChanges());
+            Harness.Sql("DROP TRIGGER Refuse");
             Click("btnUpdateGroup_Click");
             Assert.Equal(1, Count("GROUPS_DATA WHERE Group_Id = 2 AND Group_Name = 'Office' AND User_Code = 2"));
             Assert.Equal("Office", C<TreeView>("GroupsTreeView").SelectedNode.Text);
@@ -108,6 +115,12 @@ namespace SMSsender.Tests
             Click("btnDeleteGroup_Click");
             Assert.Equal(1, Count("GROUPS_DATA WHERE Group_Id = 1"));
             Harness.MessageButton = "Yes";
+            Harness.Sql("CREATE TRIGGER Refuse BEFORE DELETE ON GROUPS_DATA BEGIN SELECT RAISE(ABORT, 'refused'); END");
+            Click("btnDeleteGroup_Click");
+            Assert.EndsWith("refused", Harness.Messages.Last());
+            Assert.NotNull(Node("GroupsTreeView", "Friends"));
+            Assert.Null(Super.phonesDataSet.GROUPS_DATA.GetChanges());
+            Harness.Sql("DROP TRIGGER Refuse");
             Click("btnDeleteGroup_Click");
             Assert.Equal(0, Count("GROUPS_DATA WHERE Group_Id = 1"));
             Assert.Equal(0, Count("PHONES_DATA WHERE Group_Id = 1"));
@@ -393,6 +406,12 @@ namespace SMSsender.Tests
             Click("btnDeleteTemplate_Click");
             Assert.Equal(1, Count("TEMPLATES_DATA WHERE Template_Code = 1"));
             Harness.MessageButton = "Yes";
+            Harness.Sql("CREATE TRIGGER Refuse BEFORE DELETE ON TEMPLATES_DATA BEGIN SELECT RAISE(ABORT, 'refused'); END");
+            Click("btnDeleteTemplate_Click");
+            Assert.EndsWith("refused", Harness.Messages.Last());
+            Assert.NotNull(Node("TemplateTreeView", "Welcome"));
+            Assert.Null(Super.phonesDataSet.TEMPLATES_DATA.GetChanges());
+            Harness.Sql("DROP TRIGGER Refuse");
             Click("btnDeleteTemplate_Click");
             Assert.Equal(0, Count("TEMPLATES_DATA WHERE Template_Code = 1"));
             Assert.Null(Node("TemplateTreeView", "Welcome"));
@@ -440,10 +459,13 @@ namespace SMSsender.Tests
                 Click("btnUpdatePassword_Click");
             }
             Assert.Equal(3, Harness.Messages.Count);
-            Assert.Equal("123456", Harness.Sql("SELECT U_Password FROM USERS_DATA WHERE U_Code = 1"));
+            Assert.True(Super.CheckPassword("123456", (string)Harness.Sql("SELECT U_Password FROM USERS_DATA WHERE U_Code = 1")));
             Set("txtConfirmPassword", "abcdef");
             Click("btnUpdatePassword_Click");
-            Assert.Equal("abcdef", Harness.Sql("SELECT U_Password FROM USERS_DATA WHERE U_Code = 1"));
+            // Kept only as its hash.
+            string Stored = (string)Harness.Sql("SELECT U_Password FROM USERS_DATA WHERE U_Code = 1");
+            Assert.NotEqual("abcdef", Stored);
+            Assert.True(Super.CheckPassword("abcdef", Stored));
         }
 
         [Fact]

@@ -6,8 +6,8 @@ using Xunit;
 namespace SMSsender.Tests
 {
     /// <summary>
-    /// What users management decides itself: how it numbers and saves a new user, and how it
-    /// shows a database error.
+    /// What users management decides itself: how it numbers and saves a new user, how it
+    /// shows a database error, and how it keeps a password.
     /// </summary>
     public class DialogsTests
     {
@@ -37,6 +37,31 @@ namespace SMSsender.Tests
             F.Close();
             Assert.Single(Harness.Messages);
             Assert.Equal(2, Convert.ToInt32(Harness.Sql("SELECT U_Code FROM USERS_DATA WHERE U_Login_Name = 'sara'")));
+        }
+
+        [Fact]
+        public void PasswordTypedIntoTheGridIsKeptOnlyAsItsHash()
+        {
+            Harness.LoadDatabase();
+            UsersManagementForEnglishForm F = new UsersManagementForEnglishForm();
+            F.Show();
+            DataGridView G = Harness.Get<DataGridView>(F, "dataGridView1");
+            NewUser(F, "sara");
+            G.CurrentCell = G[2, 1];
+            G.BeginEdit(true);
+            G.EditingControl.Text = "sara99";
+            G.EndEdit();
+            // Admin's password cell entered and left unchanged.
+            G.CurrentCell = G[2, 0];
+            G.BeginEdit(true);
+            G.EndEdit();
+            Harness.Click(F, "btnSave_Click");
+            F.Close();
+            Assert.Empty(Harness.Messages);
+            string Stored = (string)Harness.Sql("SELECT U_Password FROM USERS_DATA WHERE U_Login_Name = 'sara'");
+            Assert.NotEqual("sara99", Stored);
+            Assert.True(Super.CheckPassword("sara99", Stored));
+            Assert.True(Super.CheckPassword("123456", (string)Harness.Sql("SELECT U_Password FROM USERS_DATA WHERE U_Login_Name = 'admin'")));
         }
     }
 }

@@ -412,7 +412,10 @@ namespace SMSsender.Tests
             Try("123456", "abcdef", "abcdef");
             Assert.Equal(new[] { "Current password is invalid!", "Password must be more than or equal 6 char(s)!",
                 "Password is not the same!", "your password has been updated successfully" }, Harness.Messages);
-            Assert.Equal("abcdef", Harness.Sql("SELECT U_Password FROM USERS_DATA WHERE U_Code = 1"));
+            // Kept only as its hash.
+            string Stored = (string)Harness.Sql("SELECT U_Password FROM USERS_DATA WHERE U_Code = 1");
+            Assert.NotEqual("abcdef", Stored);
+            Assert.True(Super.CheckPassword("abcdef", Stored));
             Assert.Equal("", C<TextBox>("txtOldPassword").Text);
         }
 

@@ -213,12 +213,17 @@ namespace SMSsender.Tests
             Assert.Equal(2, Harness.Messages.Count);
         }
 
+        /// <summary>
+        /// The second of three batches is lost, or the last, which leaves nothing to resend.
+        /// </summary>
         [Theory]
-        [InlineData(typeof(ArabicForm))]
-        [InlineData(typeof(EnglishForm))]
-        public void LostReplyAsksToConfirmThenSynchronizesAndResendsTheRest(Type Window)
+        [InlineData(typeof(ArabicForm), "2")]
+        [InlineData(typeof(EnglishForm), "2")]
+        [InlineData(typeof(ArabicForm), "3")]
+        [InlineData(typeof(EnglishForm), "3")]
+        public void LostReplyAsksToConfirmThenSynchronizesAndResendsTheRest(Type Window, string Lost)
         {
-            Open(Window, "--lose-reply", "2");
+            Open(Window, "--lose-reply", Lost);
             Ready("96550000001", "96550000002", "96550000003");
             Body("مرحبا", "Hello");
             C<ComboBox>("cmbBulkSize").SelectedIndex = 0;

@@ -41,7 +41,7 @@ namespace SMSsender.Tests
         /// </summary>
         internal static readonly List<string> Messages = new List<string>();
 
-        /// <summary>The button clicked on each message box: "OK", "Yes", "No", ...</summary>
+        /// <summary>The button clicked on each message box: "OK", "Yes", "No", ... (OK where it has none such).</summary>
         internal static string MessageButton = "OK";
 
         /// <summary>
@@ -161,12 +161,11 @@ namespace SMSsender.Tests
                 if (Text != null)
                 {
                     Messages.Add((string)Text.GetValue(F));
-                    foreach (Button B in (Button[])F.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F))
+                    Button[] Buttons = (Button[])F.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F);
+                    Button B = Array.Find(Buttons, X => X != null && X.Text.Replace("&", "") == MessageButton) ?? Array.Find(Buttons, X => X != null && X.Text == "OK");
+                    if (B != null)
                     {
-                        if (B != null && B.Text.Replace("&", "") == MessageButton)
-                        {
-                            B.PerformClick();
-                        }
+                        B.PerformClick();
                     }
                 }
                 else if (DialogHandlers.Count > 0)

@@ -39,7 +39,7 @@ namespace SMSsender.Tests
             TypeLogin("admin", "wrong", true);
             TypeLogin("", "123456", true);
             TypeLogin("admin", "", true);
-            Harness.Sql("INSERT INTO USERS_DATA VALUES (2, 'ali', 'secret1', 'Ali', 1, 1)");
+            Harness.Sql("INSERT INTO USERS_DATA VALUES (2, 'ali', ?, 'Ali', 1, 1)", Super.HashPassword("secret1"));
             Super.Load(Super.ConnectionString.Substring(Super.ConnectionString.IndexOf("Data Source=") + 12));
             TypeLogin("ali", "secret1", true);
             Assert.Equal(new string[] {
