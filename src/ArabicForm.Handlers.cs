@@ -886,7 +886,7 @@ namespace SMSsender
             {
                 ReleaseCapture();
                
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 

@@ -193,8 +193,7 @@ namespace SMSsender
             if (e.Button == MouseButtons.Left)
             {
                 ReleaseCapture();
-                int tmp_int_HT_CAPTION = 0x2;
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, tmp_int_HT_CAPTION, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
