@@ -27,7 +27,7 @@ namespace SMSsender
         {
             try
             {
-                Int32 k;
+                Int32 MsgSerial;
                 string MessageId;
                 if (helperDataSet.SENT_MESSAGES.Count <1 )
                 {
@@ -43,8 +43,8 @@ namespace SMSsender
                     MessageBox.Show("حدد الرسالة المرادالاستعلام عنها");
                     return;
                 }
-                k = (Int32)MessagesReportDataGridView.SelectedRows[0].Cells[4].Value;
-                MessageId = helperDataSet.SENT_MESSAGES.FindByMsg_Serial(k).Msg_Id;
+                MsgSerial = (Int32)MessagesReportDataGridView.SelectedRows[0].Cells[4].Value;
+                MessageId = helperDataSet.SENT_MESSAGES.FindByMsg_Serial(MsgSerial).Msg_Id;
                 btnQueryMessage.Enabled = false;
                 this.QueryMessagePictureBox.Visible = true;
                 this.lblMessageStatus.Text = "";
@@ -288,20 +288,20 @@ namespace SMSsender
                 string x = System.Windows.Forms.Clipboard.GetText();
                 string[] lines = x.Split(new char[] { '\r', '\n' });
                 HelperDataSet.CurrentNumbersRow newrow;
-                Int32 i1 = 0;
-                Int32 i2 = 0;
+                Int32 start = 0;
+                Int32 tabPosition = 0;
                 Int64 count = 0;
                 for (Int64 i = 0; i < lines.Length; i++)
                 {
                     try
                     {
                         string name = "NA";
-                        Match aa = Regex.Match(lines[i], @"\d{7,}");
-                        if (!aa.Success)
+                        Match match = Regex.Match(lines[i], @"\d{7,}");
+                        if (!match.Success)
                         {
                             continue;
                         }
-                        string txplus965 = (aa.Value);
+                        string txplus965 = match.Value;
                         while (txplus965.Length > 6)
                         {
                             if (txplus965.StartsWith("0"))
@@ -367,11 +367,11 @@ namespace SMSsender
 
 
                      
-                        i1 = lines[i].IndexOf(aa.Value);
-                        i2 = lines[i].IndexOf('\t');
-                        if ((i2 >= 0) && (i2 > 0) && (i2 < i1))
+                        start = lines[i].IndexOf(match.Value);
+                        tabPosition = lines[i].IndexOf('\t');
+                        if ((tabPosition >= 0) && (tabPosition > 0) && (tabPosition < start))
                         {
-                            name = lines[i].Substring(0, i2).Trim();
+                            name = lines[i].Substring(0, tabPosition).Trim();
                         }
                         name = name.Trim();
                         if (name.Length < 1)
@@ -447,8 +447,8 @@ namespace SMSsender
                     string[] lines = x.Split(new char[] { '\r', '\n' });
                     PhonesDataSet.PHONES_DATARow newrow;
                     HelperDataSet.PhonesInCurrentGroupRow groupsNewrow;
-                    Int32 i1 = 0;
-                    Int32 i2 = 0;
+                    Int32 start = 0;
+                    Int32 tabPosition = 0;
                     Int64 count = 0;
 
                     for (Int64 i = 0; i < lines.Length; i++)
@@ -457,12 +457,12 @@ namespace SMSsender
                         {
                             string name = "NA";
 
-                            Match aa = Regex.Match(lines[i], @"\d{7,}");
-                            if (!aa.Success)
+                            Match match = Regex.Match(lines[i], @"\d{7,}");
+                            if (!match.Success)
                             {
                                 continue;
                             }
-                            string txplus965 = (aa.Value);
+                            string txplus965 = match.Value;
                             while (txplus965.Length > 6)
                             {
                                 if (txplus965.StartsWith("0"))
@@ -529,12 +529,12 @@ namespace SMSsender
 
                             
                             
-                            i1 =lines[i].IndexOf(aa.Value);
-                            i2 = lines[i].IndexOf('\t');
+                            start =lines[i].IndexOf(match.Value);
+                            tabPosition = lines[i].IndexOf('\t');
                             
-                            if ((i2 >= 0) && (i2 > 0) && (i2 <i1))
+                            if ((tabPosition >= 0) && (tabPosition > 0) && (tabPosition <start))
                             {
-                                name = lines[i].Substring(0, i2).Trim();
+                                name = lines[i].Substring(0, tabPosition).Trim();
                             }
                             name =name.Trim();
                             if (name.Length < 1)
@@ -1045,8 +1045,8 @@ namespace SMSsender
                 {
                     return;
                 }
-                string k = (string)CurrentGroupDataGridView.Rows[e.RowIndex].Cells[1].Value;
-                HelperDataSet.PhonesInCurrentGroupRow r = helperDataSet.PhonesInCurrentGroup.FindByPhone(k);
+                string phone = (string)CurrentGroupDataGridView.Rows[e.RowIndex].Cells[1].Value;
+                HelperDataSet.PhonesInCurrentGroupRow r = helperDataSet.PhonesInCurrentGroup.FindByPhone(phone);
                 if (r == null)
                 {
                     return;
@@ -1073,25 +1073,25 @@ namespace SMSsender
 
         private void txtTemplateBody_TextChanged(object sender, EventArgs e)
         {
-            String coded = txtTemplateBody.Text.Replace("\r\n", "\n");
-            lblTemplateCharCounter.Text = coded.Length.ToString() ;
+            String BodyString = txtTemplateBody.Text.Replace("\r\n", "\n");
+            lblTemplateCharCounter.Text = BodyString.Length.ToString() ;
             Int16 parts =1;
             if (rdoTemplateIsArabic.Checked==true)
             {
-                if (coded.Length > 70)
+                if (BodyString.Length > 70)
                 {
 
-                    parts = (Int16)Math.Ceiling((decimal)coded.Length / new decimal(67));
+                    parts = (Int16)Math.Ceiling((decimal)BodyString.Length / new decimal(67));
                 }
                 lblTemplatePartCounter.Text = parts.ToString();
             }
             else
             {
-                if (coded.Length >160)
+                if (BodyString.Length >160)
                 {
 
 
-                    parts = (Int16)Math.Ceiling((decimal)coded.Length / new decimal(153));
+                    parts = (Int16)Math.Ceiling((decimal)BodyString.Length / new decimal(153));
                 }
                 lblTemplatePartCounter.Text = parts.ToString();
             }

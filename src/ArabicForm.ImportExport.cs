@@ -205,14 +205,14 @@ namespace SMSsender
         {
             try
             {
-                SaveFileDialog Res = new SaveFileDialog();
-                Res.CheckPathExists = true;
-                Res.AddExtension = true;
-                Res.ValidateNames = true;
-                Res.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                Res.DefaultExt = ".xls";
-                Res.Filter = "Microsoft Excel Workbook (*.xls)|*.xls";
-                if (Res.ShowDialog(this) != DialogResult.OK) { return; }
+                SaveFileDialog fdlg = new SaveFileDialog();
+                fdlg.CheckPathExists = true;
+                fdlg.AddExtension = true;
+                fdlg.ValidateNames = true;
+                fdlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                fdlg.DefaultExt = ".xls";
+                fdlg.Filter = "Microsoft Excel Workbook (*.xls)|*.xls";
+                if (fdlg.ShowDialog(this) != DialogResult.OK) { return; }
                 QueryMessagePictureBox.Visible = true;
                 btnExportAsExcel.Enabled = false;
                 // ETE is shared by both Excel exports, so each call hands its own delegate to its
@@ -221,7 +221,7 @@ namespace SMSsender
                 AsyncCallback Tag = new AsyncCallback(CallBackForExportToExcel);
                 // The result text goes into the shared ResultForExportToExcel field, which the
                 // group export also writes.
-                ETE.BeginInvoke(Res.FileName, out ResultForExportToExcel, Tag, ETE);
+                ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, Tag, ETE);
             }
             catch (Exception ee)
             {
@@ -287,24 +287,24 @@ namespace SMSsender
         {
             try
             {
-                SaveFileDialog Res = new SaveFileDialog();
-                Res.CheckPathExists = true;
-                Res.AddExtension = true;
-                Res.ValidateNames = true;
-                Res.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                Res.DefaultExt = ".xls";
-                Res.Filter = "Microsoft Excel Workbook (*.xls)|*.xls";
+                SaveFileDialog fdlg = new SaveFileDialog();
+                fdlg.CheckPathExists = true;
+                fdlg.AddExtension = true;
+                fdlg.ValidateNames = true;
+                fdlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                fdlg.DefaultExt = ".xls";
+                fdlg.Filter = "Microsoft Excel Workbook (*.xls)|*.xls";
                 // The suggested file name is the current group's name, and AddExtension appends
                 // .xls to it.
-                Res.FileName = lblCurrentGroupName.Text;
-                if (Res.ShowDialog(this) != DialogResult.OK) { return; }
+                fdlg.FileName = lblCurrentGroupName.Text;
+                if (fdlg.ShowDialog(this) != DialogResult.OK) { return; }
                 ExportGroupPictureBox.Visible = true;
                 btnGroupExportAsExcel.Enabled = false;
                 ETE = new ImportFromPreviousVersion(ExportGroupToExcel);
                 AsyncCallback Tag = new AsyncCallback(CallBackForExportGroupToExcel);
                 // The group export reuses the same ETE field and result field as the report
                 // export.
-                ETE.BeginInvoke(Res.FileName, out ResultForExportToExcel, Tag, ETE);
+                ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, Tag, ETE);
             }
             catch (Exception ee)
             {

@@ -87,9 +87,9 @@ namespace SMSsender
                 string[] sheets = new string[tablesAndSheetsInFile.Rows.Count];
                     int i = 0;
 
-                    foreach (DataRow ravi in tablesAndSheetsInFile.Rows)
+                    foreach (DataRow sheetRow in tablesAndSheetsInFile.Rows)
                     {
-                        sheets[i] = ravi["TABLE_NAME"].ToString();
+                        sheets[i] = sheetRow["TABLE_NAME"].ToString();
                         // The brackets make the item text usable as the table name in the sheet
                         // queries, since schema names such as Sheet1$ hold characters that need
                         // quoting.
@@ -99,7 +99,7 @@ namespace SMSsender
      
 
             }
-            catch (Exception ehh)
+            catch (Exception ex)
             {
                 DoSelect = true;
                 lblCurrentFileName.Text = "";
@@ -109,7 +109,7 @@ namespace SMSsender
                 UpdatePhonesInCurrentGroupCounter();
 
 
-                MessageBox.Show(ehh.Message );
+                MessageBox.Show(ex.Message );
             }
             finally
             {
@@ -156,8 +156,8 @@ namespace SMSsender
                 String query = "SELECT COUNT(*) FROM " + slectedTable;
                 cmdr = new OleDbCommand(query, connToExcelSheet);
 
-                int rku = (int)cmdr.ExecuteScalar();
-                if (rku < 1)
+                int rowCount = (int)cmdr.ExecuteScalar();
+                if (rowCount < 1)
                 {
                     cmdr.Dispose();
                     connToExcelSheet.Close();
@@ -270,7 +270,7 @@ namespace SMSsender
                 UpdatePhonesInCurrentGroupCounter();
 
             }
-            catch (Exception ehh)
+            catch (Exception ex)
             {
                 if (sheetReader != null)
                 {
@@ -287,7 +287,7 @@ namespace SMSsender
                     connToExcelSheet.Close();
                     connToExcelSheet.Dispose();
                 }
-                MessageBox.Show(ehh.Message);
+                MessageBox.Show(ex.Message);
 
  
             }
@@ -331,9 +331,9 @@ namespace SMSsender
                 // associates with .xls.
                 System.Diagnostics.Process.Start(Application.StartupPath + "\\ImportSample.xls");
             }
-            catch (Exception ehh)
+            catch (Exception ex)
             {
-                MessageBox.Show (ehh.Message );   
+                MessageBox.Show (ex.Message );   
            
             }
         }

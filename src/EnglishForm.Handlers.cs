@@ -747,8 +747,8 @@ namespace SMSsender
             {
                 if (lblCurrentBalance.Text == "")
                     return;
-                decimal cb = decimal.Parse(lblCurrentBalance.Text);
-                if (cb <= 100)
+                decimal currentBalance = decimal.Parse(lblCurrentBalance.Text);
+                if (currentBalance <= 100)
                 {
                     lblCurrentBalance.ForeColor = Color.Red;
                 }

@@ -495,24 +495,24 @@ namespace SMSsender
 		{
 			try
 			{
-				AddNewGroupForEnglishForm Temp = new AddNewGroupForEnglishForm();
-				Temp.cmbUsers.DataSource = Super.phonesDataSet.USERS_DATA;
-				Temp.cmbUsers.DisplayMember = "U_Full_Name";
-				Temp.cmbUsers.ValueMember = "U_Code";
-				Temp.cmbUsers.SelectedValue = Super.CurrentUser.U_Code;
+				AddNewGroupForEnglishForm NewGroupForm = new AddNewGroupForEnglishForm();
+				NewGroupForm.cmbUsers.DataSource = Super.phonesDataSet.USERS_DATA;
+				NewGroupForm.cmbUsers.DisplayMember = "U_Full_Name";
+				NewGroupForm.cmbUsers.ValueMember = "U_Code";
+				NewGroupForm.cmbUsers.SelectedValue = Super.CurrentUser.U_Code;
 				// Only the "admin" login may create a group for another user.
-				Temp.cmbUsers.Enabled = Super.CurrentUser.U_Login_Name=="admin";
+				NewGroupForm.cmbUsers.Enabled = Super.CurrentUser.U_Login_Name=="admin";
 
-				DialogResult DR = Temp.ShowDialog();
-				if(DR == DialogResult.OK && Temp.txtGroupName.Text.Trim().Length >0)
+				DialogResult DR = NewGroupForm.ShowDialog();
+				if(DR == DialogResult.OK && NewGroupForm.txtGroupName.Text.Trim().Length >0)
 				{
 					PhonesDataSet.GROUPS_DATARow NewRow = Super.phonesDataSet.GROUPS_DATA.NewGROUPS_DATARow();
 					
 					// The new group ID is one more than the current maximum and is cast to short,
 					// so IDs above short.MaxValue would overflow.
 					NewRow.Group_Id = (short)(Super.GetMaxGroupId() + 1);
-					NewRow.User_Code = (short)Temp.cmbUsers.SelectedValue;
-					NewRow.Group_Name = Temp.txtGroupName.Text.Trim();
+					NewRow.User_Code = (short)NewGroupForm.cmbUsers.SelectedValue;
+					NewRow.Group_Name = NewGroupForm.txtGroupName.Text.Trim();
 					try
 					{
 						Super.phonesDataSet.GROUPS_DATA.AddGROUPS_DATARow(NewRow);
@@ -524,11 +524,11 @@ namespace SMSsender
 						GroupsTreeView.Nodes.Add(node);
 						GroupsTreeView.SelectedNode = node;
 					}
-					catch(System.Data.OleDb.OleDbException er)
+					catch(System.Data.OleDb.OleDbException ex)
 					{
 						// The row that was not written is dropped, so no later Update sends it.
 						Super.phonesDataSet.GROUPS_DATA.RejectChanges();
-						MessageBox.Show("Exception In EnglishForm.btnAddNewGroup_Click : " + er.Message);
+						MessageBox.Show("Exception In EnglishForm.btnAddNewGroup_Click : " + ex.Message);
 					}				
 				}
 			}
@@ -601,9 +601,9 @@ namespace SMSsender
 				TreeNode node = GroupsTreeView.SelectedNode;
 				// The node tag must hold a boxed short, set when the node is created. Any other
 				// type makes the cast throw, and the selection is then silently ignored.
-				short NodeIndex = (short)node.Tag;		
+				short GroupId = (short)node.Tag;		
 				lblCurrentGroupName.Text = GroupsTreeView.SelectedNode.Text;
-				Super.FillNumbersForGroup(helperDataSet.PhonesInCurrentGroup,NodeIndex);
+				Super.FillNumbersForGroup(helperDataSet.PhonesInCurrentGroup,GroupId);
 				UpdateCountersForCurrentGroup();
 
 				// Set Styles
@@ -896,14 +896,14 @@ namespace SMSsender
 					{	
 						// With Parameters						
 						cb = new AsyncCallback(CallBack_m_ar_P);
-						string[] arr = new String[NotSentRows.Length];
-						for(int i = 0 ; i<arr.Length ; i++)
+						string[] Names = new String[NotSentRows.Length];
+						for(int i = 0 ; i<Names.Length ; i++)
 						{
-							arr[i] = NotSentRows[i].Name;
+							Names[i] = NotSentRows[i].Name;
 						}						
 						// The prefix and the per-row names are passed separately, so the recipient
 						// list and the names array must stay in the same order.
-						mmd_ar_P.BeginInvoke(_From,_To,arr,txtStartWithText.Text,_Body ,  MessageType  ,  out NeedConfirm , out er , cb ,null );
+						mmd_ar_P.BeginInvoke(_From,_To,Names,txtStartWithText.Text,_Body ,  MessageType  ,  out NeedConfirm , out er , cb ,null );
 
 					}
 					else
@@ -982,13 +982,13 @@ namespace SMSsender
 					if( chkAdvancedOption.Checked )
 					{	
 						// With Parameters						
-						string[] arr = new String[NotSentRows.Length];
-						for(int i = 0 ; i<arr.Length ; i++)
+						string[] Names = new String[NotSentRows.Length];
+						for(int i = 0 ; i<Names.Length ; i++)
 						{
-							arr[i] = NotSentRows[i].Name;
+							Names[i] = NotSentRows[i].Name;
 						}
 						cb = new AsyncCallback(CallBack_m_en_P);						
-						mmd_en_P.BeginInvoke(_From,_To,arr,txtStartWithText.Text,_Body ,  MessageType  ,  out NeedConfirm , out er , cb ,null );
+						mmd_en_P.BeginInvoke(_From,_To,Names,txtStartWithText.Text,_Body ,  MessageType  ,  out NeedConfirm , out er , cb ,null );
 
 					}
 					else
