@@ -963,8 +963,7 @@ namespace SMSsender
                 }
 
                 // Save these changes
-                bool Success = UpdateCurrentTemplate();
-                if (!Success)
+                if (!UpdateCurrentTemplate())
                 {
                     return;
                 }

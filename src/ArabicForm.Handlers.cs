@@ -89,9 +89,7 @@ namespace SMSsender
                 btnGetSentMessages.Enabled = false;
                 MessagesReportDataGridView.Visible = false;
                 MessagesReportDataGridView.DataSource = null;
-                AsyncCallback cb = new AsyncCallback(CallBackForFillSentMessagesTable);
-                PingDelegate pd = new PingDelegate(FillSentMessagesTable);
-                pd.BeginInvoke(cb, null) ;
+                new PingDelegate(FillSentMessagesTable).BeginInvoke(new AsyncCallback(CallBackForFillSentMessagesTable), null) ;
 
             }
 
@@ -126,8 +124,7 @@ namespace SMSsender
 
         private void CallBackForFillSentMessagesTable(IAsyncResult ar)
         {
-            MethodInvoker mi = new MethodInvoker(UpdateInterfaceForFillSentMessagesTable);
-            this.Invoke(mi);
+            this.Invoke(new MethodInvoker(UpdateInterfaceForFillSentMessagesTable));
         }
 
         private void UpdateInterfaceForFillSentMessagesTable()
@@ -285,8 +282,7 @@ namespace SMSsender
             try
             {
                 button1.Enabled = false;
-                string x = System.Windows.Forms.Clipboard.GetText();
-                string[] lines = x.Split(new char[] { '\r', '\n' });
+                string[] lines = System.Windows.Forms.Clipboard.GetText().Split(new char[] { '\r', '\n' });
                 HelperDataSet.CurrentNumbersRow newrow;
                 Int32 start = 0;
                 Int32 tabPosition = 0;
@@ -443,8 +439,7 @@ namespace SMSsender
                 btnPaste.Enabled = false;
                 
                   
-                    string x = System.Windows.Forms.Clipboard.GetText();
-                    string[] lines = x.Split(new char[] { '\r', '\n' });
+                    string[] lines = System.Windows.Forms.Clipboard.GetText().Split(new char[] { '\r', '\n' });
                     PhonesDataSet.PHONES_DATARow newrow;
                     HelperDataSet.PhonesInCurrentGroupRow groupsNewrow;
                     Int32 start = 0;
@@ -778,8 +773,7 @@ namespace SMSsender
             try
             {
                 GetOriginatorsMessage = OD.EndInvoke(out er, ar);
-                MethodInvoker mi = new MethodInvoker(UpdateInterfaceForGetOriginators);
-                this.Invoke(mi);
+                this.Invoke(new MethodInvoker(UpdateInterfaceForGetOriginators));
             }
 
             catch { }

@@ -82,11 +82,10 @@ namespace SMSsender
                 }
                 btnGetDataFromOtherSystem.Enabled = false;
                 ImportpictureBox.Visible = true;
-                AsyncCallback Tag = new AsyncCallback(CallBackForImportDataFromPreviousVersion);
                 // The import runs on a thread-pool thread through BeginInvoke. The button stays
                 // disabled until the callback restores it, so a second import cannot start while
                 // one is running.
-                ifpv.BeginInvoke(openFileDialog1.FileName, out ResultForImportDelegate, Tag, null);
+                ifpv.BeginInvoke(openFileDialog1.FileName, out ResultForImportDelegate, new AsyncCallback(CallBackForImportDataFromPreviousVersion), null);
             }
             catch (Exception ee)
             {
@@ -105,10 +104,9 @@ namespace SMSsender
                 // thrown inside the import. It runs on the worker thread, so the UI is only
                 // touched through Invoke below.
                 ifpv.EndInvoke(out ResultForImportDelegate, ar);
-                MethodInvoker mi = new MethodInvoker(UpdateInterfaceForImportDataFromPreviousVersion);
                 // Controls may only be changed on the UI thread, so the form update is marshalled
                 // there.
-                this.Invoke(mi);
+                this.Invoke(new MethodInvoker(UpdateInterfaceForImportDataFromPreviousVersion));
             }
             catch (Exception ee)
             {
@@ -218,10 +216,9 @@ namespace SMSsender
                 // ETE is shared by both Excel exports, so each call hands its own delegate to its
                 // callback, which calls EndInvoke on it.
                 ETE = new ImportFromPreviousVersion(ExportToExcel);
-                AsyncCallback Tag = new AsyncCallback(CallBackForExportToExcel);
                 // The result text goes into the shared ResultForExportToExcel field, which the
                 // group export also writes.
-                ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, Tag, ETE);
+                ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, new AsyncCallback(CallBackForExportToExcel), ETE);
             }
             catch (Exception ee)
             {
@@ -254,8 +251,7 @@ namespace SMSsender
             try
             {
                 ((ImportFromPreviousVersion)ar.AsyncState).EndInvoke(out ResultForExportToExcel, ar);
-                MethodInvoker mi = new MethodInvoker(UpdateInterfaceForExportToExcel);
-                this.Invoke(mi);
+                this.Invoke(new MethodInvoker(UpdateInterfaceForExportToExcel));
             }
             catch (Exception ee)
             {
@@ -301,10 +297,9 @@ namespace SMSsender
                 ExportGroupPictureBox.Visible = true;
                 btnGroupExportAsExcel.Enabled = false;
                 ETE = new ImportFromPreviousVersion(ExportGroupToExcel);
-                AsyncCallback Tag = new AsyncCallback(CallBackForExportGroupToExcel);
                 // The group export reuses the same ETE field and result field as the report
                 // export.
-                ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, Tag, ETE);
+                ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, new AsyncCallback(CallBackForExportGroupToExcel), ETE);
             }
             catch (Exception ee)
             {
@@ -333,8 +328,7 @@ namespace SMSsender
             try
             {
                 ((ImportFromPreviousVersion)ar.AsyncState).EndInvoke(out ResultForExportToExcel, ar);
-                MethodInvoker mi = new MethodInvoker(UpdateInterfaceForExportGroupToExcel);
-                this.Invoke(mi);
+                this.Invoke(new MethodInvoker(UpdateInterfaceForExportGroupToExcel));
             }
             catch (Exception ee)
             {
@@ -427,9 +421,7 @@ namespace SMSsender
                 // to.
                 MessagesReportDataGridView.Visible = false;
                 MessagesReportDataGridView.DataSource = null;
-                AsyncCallback TagForFillSentMessagesTable = new AsyncCallback(CallBackForFillSentMessagesTable);
-                PingDelegate FillSentMessagesTable_ByNumber_D = new PingDelegate(FillSentMessagesTable_ByNumber);
-                FillSentMessagesTable_ByNumber_D.BeginInvoke(TagForFillSentMessagesTable, null);
+                new PingDelegate(FillSentMessagesTable_ByNumber).BeginInvoke(new AsyncCallback(CallBackForFillSentMessagesTable), null);
             }
             catch (Exception ee)
             {

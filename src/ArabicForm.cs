@@ -48,8 +48,7 @@ namespace SMSsender
                     catch { }
 
                 }
-                MethodInvoker MI = new MethodInvoker(UpdateMessagesAsSent);
-                this.Invoke(MI);
+                this.Invoke(new MethodInvoker(UpdateMessagesAsSent));
             }
             catch (Exception ex) { MessageBox.Show("Exception in ArabicForm.UpdateCurrentNumbersTable: " + ex.Message); }
         }
@@ -185,8 +184,7 @@ namespace SMSsender
                 catch { }
             }
             else Success = false;
-            MethodInvoker MI = new MethodInvoker(UpdateInterface);
-            this.Invoke(MI);
+            this.Invoke(new MethodInvoker(UpdateInterface));
         }
         /// <summary>
         /// Multi-send completions only set Success and NeedConfirm. The per-number state arrives
@@ -195,14 +193,12 @@ namespace SMSsender
         private void CallBack_m_ar(IAsyncResult ar)
         {
             Success = mmd_ar.EndInvoke(out NeedConfirm, out er, ar);
-            MethodInvoker MI = new MethodInvoker(UpdateInterface);
-            this.Invoke(MI);
+            this.Invoke(new MethodInvoker(UpdateInterface));
         }
         private void CallBack_m_ar_P(IAsyncResult ar)
         {
             Success = mmd_ar_P.EndInvoke(out NeedConfirm, out er, ar);
-            MethodInvoker MI = new MethodInvoker(UpdateInterface);
-            this.Invoke(MI);
+            this.Invoke(new MethodInvoker(UpdateInterface));
         }
         private void CallBack_s_en(IAsyncResult ar)
         {
@@ -217,20 +213,17 @@ namespace SMSsender
                 catch { }
             }
             else Success = false;
-            MethodInvoker MI = new MethodInvoker(UpdateInterface);
-            this.Invoke(MI);
+            this.Invoke(new MethodInvoker(UpdateInterface));
         }
         private void CallBack_m_en(IAsyncResult ar)
         {
             Success = mmd_en.EndInvoke(out  NeedConfirm, out  er, ar);
-            MethodInvoker MI = new MethodInvoker(UpdateInterface);
-            this.Invoke(MI);
+            this.Invoke(new MethodInvoker(UpdateInterface));
         }
         private void CallBack_m_en_P(IAsyncResult ar)
         {
             Success = mmd_en_P.EndInvoke(out NeedConfirm, out er, ar);
-            MethodInvoker MI = new MethodInvoker(UpdateInterface);
-            this.Invoke(MI);
+            this.Invoke(new MethodInvoker(UpdateInterface));
 
         }
         /// <summary>
@@ -329,8 +322,7 @@ namespace SMSsender
 
                 }
                 else Success = false;
-                MethodInvoker MI = new MethodInvoker(UpdateInterfaceForGetBalance);
-                this.Invoke(MI);
+                this.Invoke(new MethodInvoker(UpdateInterfaceForGetBalance));
             }
             catch { }
         }
@@ -376,8 +368,7 @@ namespace SMSsender
 
                 Success = MessageStatus != null;
 
-                MethodInvoker MI = new MethodInvoker(UpdateInterfaceForQueryMessage);
-                this.Invoke(MI);
+                this.Invoke(new MethodInvoker(UpdateInterfaceForQueryMessage));
             }
             catch { }
         }

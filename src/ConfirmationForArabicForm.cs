@@ -40,9 +40,8 @@ namespace SMSsender
                 // start while one is running.
                 btnSyn.Enabled = false;
                 this.SynPictureBox.Visible = true;
-                AsyncCallback ac = new AsyncCallback(CallBack);
                 this.Refresh();
-                sd.BeginInvoke(out er, ac, null);
+                sd.BeginInvoke(out er, new AsyncCallback(CallBack), null);
             }
             catch (Exception ex)
             {
@@ -60,8 +59,7 @@ namespace SMSsender
             {
                 // Success is the sync's return value and er its out value, both read here.
                 Success = sd.EndInvoke(out er, ar);
-                MethodInvoker mi = new MethodInvoker(UpdateInterface);
-                this.Invoke(mi);
+                this.Invoke(new MethodInvoker(UpdateInterface));
             }
             catch (Exception ex)
             {

@@ -39,11 +39,10 @@ namespace SMSsender
             {
                 btnSyn.Enabled = false;
                 this.SynPictureBox.Visible = true;
-                AsyncCallback ac = new AsyncCallback(CallBack);
                 // Repaints now so the disabled button and spinner show before the sync starts.
                 this.Refresh();
                 // Runs on a thread-pool thread; er is only set once EndInvoke is called.
-                sd.BeginInvoke(out er, ac, null);
+                sd.BeginInvoke(out er, new AsyncCallback(CallBack), null);
             }
             catch (Exception ex) 
             {
@@ -62,8 +61,7 @@ namespace SMSsender
             {
                 // EndInvoke rethrows any exception raised by the sync.
                 Success = sd.EndInvoke(out er, ar);
-                MethodInvoker mi = new MethodInvoker(UpdateInterface);
-                this.Invoke(mi);
+                this.Invoke(new MethodInvoker(UpdateInterface));
             }
             catch (Exception ex)
             {

@@ -831,8 +831,7 @@ namespace SMSsender
 				}
 				// Loading first saves the editor into the selected template. If validation fails,
 				// nothing is loaded.
-				bool IsUpdated=UpdateCurrentTemplate();
-				if(!IsUpdated)
+				if(!UpdateCurrentTemplate())
 				{
 					return;
 				}

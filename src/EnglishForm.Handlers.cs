@@ -30,9 +30,7 @@ namespace SMSsender
                 btnGetSentMessages.Enabled = false;
                 MessagesReportDataGridView.Visible = false;
                 MessagesReportDataGridView.DataSource = null;
-                AsyncCallback CB = new AsyncCallback(CallBackForFillSentMessagesTable);
-                PingDelegate D = new PingDelegate(this.FillSentMessagesTable);
-                D.BeginInvoke(CB, null);
+                new PingDelegate(this.FillSentMessagesTable).BeginInvoke(new AsyncCallback(CallBackForFillSentMessagesTable), null);
             }
             catch (Exception exc)
             {
@@ -59,8 +57,7 @@ namespace SMSsender
 
         private void CallBackForFillSentMessagesTable(IAsyncResult ar)
         {
-            MethodInvoker MIE = new MethodInvoker(this.UpdateInterfaceForFillSentMessagesTable);
-            this.Invoke(MIE);
+            this.Invoke(new MethodInvoker(this.UpdateInterfaceForFillSentMessagesTable));
         }
 
         private void UpdateInterfaceForFillSentMessagesTable()
@@ -202,8 +199,7 @@ namespace SMSsender
             try
             {
                 button1.Enabled = false;
-                string ClipBoardText = Clipboard.GetText();
-                string[] LinesInClipboard = ClipBoardText.Split('\r', '\n');
+                string[] LinesInClipboard = Clipboard.GetText().Split('\r', '\n');
                 System.Text.RegularExpressions.Match MatchResult;
                 HelperDataSet.CurrentNumbersRow NewRow;
                 int start, TabPosition;
@@ -316,8 +312,7 @@ namespace SMSsender
                 }
                 short id = (short)GroupsTreeView.SelectedNode.Tag;
                 btnPaste.Enabled = false;
-                string ClipBoardText = Clipboard.GetText();
-                string[] LinesInClipboard = ClipBoardText.Split('\r', '\n');
+                string[] LinesInClipboard = Clipboard.GetText().Split('\r', '\n');
                 System.Text.RegularExpressions.Match MatchResult;
                 PhonesDataSet.PHONES_DATARow NewRow;
                 HelperDataSet.PhonesInCurrentGroupRow NewRow2;
@@ -586,8 +581,7 @@ namespace SMSsender
             try
             {
                 GetOriginatorsMessage = OD.EndInvoke(out er, ar);
-                MethodInvoker MIE = new MethodInvoker(this.UpdateInterfaceForGetOriginators);
-                this.Invoke(MIE);
+                this.Invoke(new MethodInvoker(this.UpdateInterfaceForGetOriginators));
             }
             catch { }
         }
@@ -955,8 +949,7 @@ namespace SMSsender
                 }
                 btnGetDataFromOtherSystem.Enabled = false;
                 ImportpictureBox.Visible = true;
-                AsyncCallback CB = new AsyncCallback(CallBackForImportDataFromPreviousVersion);
-                ifpv.BeginInvoke(openFileDialog1.FileName, out ResultForImportDelegate, CB, null);
+                ifpv.BeginInvoke(openFileDialog1.FileName, out ResultForImportDelegate, new AsyncCallback(CallBackForImportDataFromPreviousVersion), null);
             }
             catch (Exception exc)
             {
@@ -970,8 +963,7 @@ namespace SMSsender
             try
             {
                 ifpv.EndInvoke(out ResultForImportDelegate, ar);
-                MethodInvoker MIE = new MethodInvoker(this.UpdateInterfaceForImportDataFromPreviousVersion);
-                this.Invoke(MIE);
+                this.Invoke(new MethodInvoker(this.UpdateInterfaceForImportDataFromPreviousVersion));
             }
             catch (Exception exc)
             {

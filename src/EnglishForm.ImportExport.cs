@@ -123,11 +123,10 @@ namespace SMSsender
 				btnExportAsExcel.Enabled = false;
 
 				ETE = new ImportFromPreviousVersion(ExportToExcel) ;
-				AsyncCallback ExportToExcel_CallBack = new AsyncCallback(CallBackForExportToExcel);
 				// ETE.BeginInvoke runs ExportToExcel on a thread-pool thread so the form stays
 				// responsive while the workbook is written; the out argument here is not filled
 				// in, and the result text is read back in the callback through EndInvoke.
-				ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, ExportToExcel_CallBack, ETE);
+				ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, new AsyncCallback(CallBackForExportToExcel), ETE);
 			}
 			catch (Exception ex)
 			{
@@ -168,10 +167,9 @@ namespace SMSsender
 				// the interface update reads it.
 				((ImportFromPreviousVersion)ar.AsyncState).EndInvoke(out ResultForExportToExcel, ar);
 
-				MethodInvoker Method = new MethodInvoker(UpdateInterfaceForExportToExcel);
 				// The callback runs on a pool thread, so the picture box, button and message box
 				// are reached through Invoke on the form's own thread.
-				this.Invoke(Method);				
+				this.Invoke(new MethodInvoker(UpdateInterfaceForExportToExcel));				
 			}
 			catch(Exception Ex)
 			{
@@ -218,11 +216,10 @@ namespace SMSsender
 				btnGroupExportAsExcel.Enabled = false;
 
 				ETE = new ImportFromPreviousVersion(ExportGroupToExcel) ;
-				AsyncCallback ExportToExcel_CallBack = new AsyncCallback(CallBackForExportGroupToExcel);
 				// This reuses the same ETE field and result string as the message report export,
 				// with a different target method and callback; the callback ends the call through
 				// the delegate handed over as the state.
-				ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, ExportToExcel_CallBack, ETE);
+				ETE.BeginInvoke(fdlg.FileName, out ResultForExportToExcel, new AsyncCallback(CallBackForExportGroupToExcel), ETE);
 			}
 			catch (Exception ex)
 			{
@@ -264,8 +261,7 @@ namespace SMSsender
 				// UpdateInterfaceForExportGroupToExcel then shows.
 				((ImportFromPreviousVersion)ar.AsyncState).EndInvoke(out ResultForExportToExcel, ar);
 
-				MethodInvoker Method = new MethodInvoker(UpdateInterfaceForExportGroupToExcel);
-				this.Invoke(Method);				
+				this.Invoke(new MethodInvoker(UpdateInterfaceForExportGroupToExcel));				
 			}
 			catch(Exception Ex)
 			{
@@ -374,11 +370,9 @@ namespace SMSsender
 				MessagesReportDataGridView.Visible = false;
 				MessagesReportDataGridView.DataSource = null;
 
-				AsyncCallback FillSentMessages_CallBack = new AsyncCallback(CallBackForFillSentMessagesTable);
-				PingDelegate Del = new PingDelegate(FillSentMessagesTable_ByNumber);
 				// The fill runs in the background. CallBackForFillSentMessagesTable is expected to
 				// restore the grid, progress picture and button.
-				Del.BeginInvoke(FillSentMessages_CallBack, null);
+				new PingDelegate(FillSentMessagesTable_ByNumber).BeginInvoke(new AsyncCallback(CallBackForFillSentMessagesTable), null);
 			}
 			catch (Exception ex)
 			{

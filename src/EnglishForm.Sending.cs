@@ -36,8 +36,7 @@ namespace SMSsender
 					catch{}
 				}
 				
-				MethodInvoker updateMetod = new MethodInvoker(UpdateMessagesAsSent);
-				this.Invoke(updateMetod);
+				this.Invoke(new MethodInvoker(UpdateMessagesAsSent));
 			}
 			catch(Exception Exp)
 			{
@@ -257,8 +256,7 @@ namespace SMSsender
 			{
 				Success = false;
 			}				
-			MethodInvoker updateMetod = new MethodInvoker(UpdateInterface);
-			this.Invoke(updateMetod);			
+			this.Invoke(new MethodInvoker(UpdateInterface));			
 		} 
 
 		private void CallBack_m_ar(IAsyncResult ar) 
@@ -266,15 +264,13 @@ namespace SMSsender
 			// NeedConfirm is returned through the out parameter, and UpdateInterface uses it to
 			// decide whether to ask the user and resend.
 			Success = mmd_ar.EndInvoke(out NeedConfirm , out er,ar);	
-			MethodInvoker updateMetod = new MethodInvoker(UpdateInterface);
-			this.Invoke(updateMetod);			
+			this.Invoke(new MethodInvoker(UpdateInterface));			
 		} 
 
 		private void CallBack_m_ar_P(IAsyncResult ar) 
 		{						
 			Success = mmd_ar_P.EndInvoke(out NeedConfirm , out er,ar);	
-			MethodInvoker updateMetod = new MethodInvoker(UpdateInterface);
-			this.Invoke(updateMetod);			
+			this.Invoke(new MethodInvoker(UpdateInterface));			
 		} 
 
 		private void CallBack_s_en(IAsyncResult ar) 
@@ -296,22 +292,19 @@ namespace SMSsender
 			{
 				Success = false;
 			}				
-			MethodInvoker updateMetod = new MethodInvoker(UpdateInterface);
-			this.Invoke(updateMetod);			
+			this.Invoke(new MethodInvoker(UpdateInterface));			
 		} 
 
 		private void CallBack_m_en(IAsyncResult ar) 
 		{						
 			Success = mmd_en.EndInvoke(out NeedConfirm , out er,ar);	
-			MethodInvoker updateMetod = new MethodInvoker(UpdateInterface);
-			this.Invoke(updateMetod);			
+			this.Invoke(new MethodInvoker(UpdateInterface));			
 		} 
 
 		private void CallBack_m_en_P(IAsyncResult ar) 
 		{						
 			Success = mmd_en_P.EndInvoke(out NeedConfirm , out er,ar);	
-			MethodInvoker updateMetod = new MethodInvoker(UpdateInterface);
-			this.Invoke(updateMetod);			
+			this.Invoke(new MethodInvoker(UpdateInterface));			
 		} 
 
 
@@ -338,8 +331,7 @@ namespace SMSsender
 				{
 					Success = false;
 				}				
-				MethodInvoker updateMetod = new MethodInvoker(UpdateInterfaceForGetBalance);
-				this.Invoke(updateMetod);			
+				this.Invoke(new MethodInvoker(UpdateInterfaceForGetBalance));			
 			}
 			catch{}
 		} 	
@@ -350,8 +342,7 @@ namespace SMSsender
 			{
 				MessageStatus = qmd.EndInvoke(out er,ar);
 				Success = (MessageStatus !=null);
-				MethodInvoker updateMetod = new MethodInvoker(UpdateInterfaceForQueryMessage);
-				this.Invoke(updateMetod);			
+				this.Invoke(new MethodInvoker(UpdateInterfaceForQueryMessage));			
 			}
 			catch{}
 		} 
