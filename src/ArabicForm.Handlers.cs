@@ -365,7 +365,7 @@ namespace SMSsender
                      
                         start = lines[i].IndexOf(match.Value);
                         tabPosition = lines[i].IndexOf('\t');
-                        if ((tabPosition >= 0) && (tabPosition > 0) && (tabPosition < start))
+                        if ((tabPosition > 0) && (tabPosition < start))
                         {
                             name = lines[i].Substring(0, tabPosition).Trim();
                         }
@@ -527,7 +527,7 @@ namespace SMSsender
                             start =lines[i].IndexOf(match.Value);
                             tabPosition = lines[i].IndexOf('\t');
                             
-                            if ((tabPosition >= 0) && (tabPosition > 0) && (tabPosition <start))
+                            if ((tabPosition > 0) && (tabPosition <start))
                             {
                                 name = lines[i].Substring(0, tabPosition).Trim();
                             }
@@ -949,7 +949,7 @@ namespace SMSsender
                     return;
                 }
                 decimal currentBalance = Decimal.Parse(lblCurrentBalance.Text);
-                if (currentBalance <= new decimal(100))
+                if (currentBalance <= 100)
                 {
                     lblCurrentBalance.ForeColor = Color.Red ;
                 }
@@ -1075,7 +1075,7 @@ namespace SMSsender
                 if (BodyString.Length > 70)
                 {
 
-                    parts = (Int16)Math.Ceiling((decimal)BodyString.Length / new decimal(67));
+                    parts = (Int16)Math.Ceiling(BodyString.Length / 67m);
                 }
                 lblTemplatePartCounter.Text = parts.ToString();
             }
@@ -1085,7 +1085,7 @@ namespace SMSsender
                 {
 
 
-                    parts = (Int16)Math.Ceiling((decimal)BodyString.Length / new decimal(153));
+                    parts = (Int16)Math.Ceiling(BodyString.Length / 153m);
                 }
                 lblTemplatePartCounter.Text = parts.ToString();
             }

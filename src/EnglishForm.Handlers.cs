@@ -15,7 +15,7 @@ namespace SMSsender
             try
             {
                 DateTime From = dtpFromDate.Value.Date;
-                DateTime To = dtpToDate.Value.Date; ;
+                DateTime To = dtpToDate.Value.Date;
                 if (To < From)
                 {
                     MessageBox.Show("from date must be less than or equal to date");
@@ -259,11 +259,10 @@ namespace SMSsender
                             }
                             start = LinesInClipboard[t].IndexOf(MatchResult.Value);
                             TabPosition = LinesInClipboard[t].IndexOf('\t');
-                            if (TabPosition >= 0 && TabPosition > 0 && TabPosition < start)
+                            if (TabPosition > 0 && TabPosition < start)
                             {
                                 Name = LinesInClipboard[t].Substring(0, TabPosition).Trim();
                             }
-                            Name.Trim();
                             if (Name.Length < 1)
                                 Name = "NA";
                             NewRow = helperDataSet.CurrentNumbers.NewCurrentNumbersRow();
@@ -373,11 +372,10 @@ namespace SMSsender
                             }
                             start = LinesInClipboard[t].IndexOf(MatchResult.Value);
                             TabPosition = LinesInClipboard[t].IndexOf('\t');
-                            if (TabPosition >= 0 && TabPosition > 0 && TabPosition < start)
+                            if (TabPosition > 0 && TabPosition < start)
                             {
                                 Name = LinesInClipboard[t].Substring(0, TabPosition).Trim();
                             }
-                            Name.Trim();
                             if (Name.Length < 1)
                                 Name = "NA";
                             NewRow = Super.phonesDataSet.PHONES_DATA.NewPHONES_DATARow();

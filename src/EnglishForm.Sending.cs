@@ -622,7 +622,7 @@ namespace SMSsender
 			// For example, 71 characters gives ceiling(71/67) = 2 units, and 140 characters gives
 			// 3.
 			if(Message.Length>70)
-				nomOfUnits = (short)Math.Ceiling(Message.Length/(decimal)67);
+				nomOfUnits = (short)Math.Ceiling(Message.Length/67m);
 
 			lblUnitsCounter.Text = nomOfUnits.ToString();
 		}
@@ -638,7 +638,7 @@ namespace SMSsender
 			// For example, 161 characters gives 2 units, and 307 characters gives ceiling(307/153)
 			// = 3.
 			if(Message.Length>160)
-				nomOfUnits = (int)Math.Ceiling(Message.Length/(decimal)153);		
+				nomOfUnits = (int)Math.Ceiling(Message.Length/153m);		
 
 			lblUnitsCounter.Text = nomOfUnits.ToString();
 		}
@@ -947,7 +947,7 @@ namespace SMSsender
 					_To = new string[]{NotSentRows[0].Phone};					
 					cb = new AsyncCallback(CallBack_s_en);
 
-					if( chkAdvancedOption.Checked && chkAdvancedOption.Checked)
+					if( chkAdvancedOption.Checked )
 					{
 						if( !txtStartWithText.Text.EndsWith(" ") && !txtStartWithText.Text.EndsWith("\t") )
 						{
